@@ -1,0 +1,6 @@
+using CommandLine.Text;
+using Brirelio.Elm.Viewgen.Shared;
+
+namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
+{
+}

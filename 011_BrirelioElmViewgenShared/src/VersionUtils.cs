@@ -1,0 +1,98 @@
+using System;
+using System.Xml.Schema;
+using System.Xml.Xsl;
+using System.Xml.Serialization;
+
+namespace Brirelio.Elm.Viewgen.Shared
+{
+	/// <summary>
+	/// contains some methods for the use of mapping Brirelio versions from the dialog
+	/// </summary>
+	public class VersionUtils
+	{
+		#region methods
+		
+		public static string GetSalaryDeclarationServiceTypesNS(Version version)
+		{
+			// Unknown versions return null in all these mappings, so callers must handle null.
+			switch(version)
+			{
+				case Version.NS20051002:
+					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclarationServiceTypes";
+				case Version.NS20090803:
+					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclarationServiceTypes";
+				case Version.NS20130514:
+					return "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes";
+				default:
+					return null;
+			}
+		}
+				
+		public static string GetSalaryDeclarationContainerNS(Version version)
+		{
+			switch(version)
+			{
+				case Version.NS20051002:
+					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclarationContainer";
+				case Version.NS20090803:
+					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclarationContainer";
+				case Version.NS20130514:
+					return "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer";
+				default:
+					return null;
+			}
+		}
+
+		public static string GetSalaryDeclarationNS(Version version)
+		{
+			switch(version)
+			{
+				case Version.NS20051002:
+					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclaration";
+				case Version.NS20090803:
+					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclaration";
+				case Version.NS20130514:
+					return "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration";
+				default:
+					return null;
+			}
+		}
+
+		public static string GetSalaryDeclarationTxABNS(Version version)
+		{
+			// One namespace serves every version; the argument is ignored.
+			return "http://www.brirelio.ch/schema/sd/20060201/SalaryDeclarationTxAB";			
+		}
+
+        public static string PackageFromVersion(Version version) {
+            switch(version) {
+                case Version.NS20051002: return "sd20051002";
+                case Version.NS20090803: return "sd20090803";
+                case Version.NS20130514: return "sd20130514";
+                default: return null;
+            }
+        }
+        
+		/// <summary>
+		/// Gets the major version of the Brirelio ELM for the current version
+		/// </summary>
+		public static string GetELMStandardMajorVersion(Version version) {
+			// The returned digit is compared against the start of the certificate subject's OID
+			// version in SignatureChecker.
+			switch(version)
+			{
+				case Version.NS20051002:
+					return "2";
+				case Version.NS20090803:
+					return "3";
+				case Version.NS20130514:
+					return "4";
+				default:
+					return null;
+			}
+		}
+		
+		#endregion
+		
+	}
+}
