@@ -39,7 +39,10 @@ namespace XMLValidate
                     {
                         case XmlNodeType.Element:
                             // Path holds the open element names from the root down, e.g. root,
-                            // order, item gives "root.order.item" in the report.
+                            // order, item gives "root.order.item" in the report. An empty element
+                            // such as <a/> sends no EndElement, so it is not pushed.
+                            if (xmlReader.IsEmptyElement)
+                                break;
                             if (Path == null)
                                 Path = new string[1];
                             else
@@ -47,8 +50,6 @@ namespace XMLValidate
                             Path[Path.GetLength(0) - 1] = xmlReader.LocalName;
                             break;
                         case XmlNodeType.EndElement:
-                            // An empty element such as <a/> sends no EndElement, so its name stays
-                            // on Path and later paths come out one level too deep.
                             Array.Resize<string>(ref Path, Path.GetLength(0) - 1);
                             break;
                     }
@@ -95,7 +96,7 @@ namespace XMLValidate
                 xmlElement.Attributes.Append(Attribute);
 
                 Attribute = xmlDoc.CreateAttribute("Path");
-                Attribute.InnerText = String.Join(".", Path);
+                Attribute.InnerText = String.Join(".", Path ?? new string[0]);
                 xmlElement.Attributes.Append(Attribute);
 
                 xmlRoot.AppendChild(xmlElement);
