@@ -15,7 +15,7 @@ namespace K2_Base
     /// Every method returns false when no FTP client is held, which callers cannot tell apart from
     /// a failed transfer.
     /// </summary>
-    public class CK2FTPWrapper
+    public partial class CK2FTPWrapper
     {
         private K2FTP _ftp;
 
@@ -281,7 +281,7 @@ namespace K2_Base
         }
     }
 
-    public class CK2ServerWrapper
+    public partial class CK2ServerWrapper
     {
         /// <summary>
         /// This mirrors the library's ProductCheckType so callers do not need to reference it.
@@ -547,7 +547,7 @@ namespace K2_Base
         public bool SetText(string nodeListKey, string text)
         {
             if (_xml == null)
-                return true;
+                return false;
             // A missing node returns false and leaves the text unchanged.
             XmlNode node = GetNode(nodeListKey, false);
             if (node != null)
@@ -561,7 +561,7 @@ namespace K2_Base
         public bool SetCDATA(string nodeListKey, string cdata)
         {
             if (_xml == null)
-                return true;
+                return false;
             XmlNode node = GetNode(nodeListKey, false);
             if (node == null)
                 return false;
