@@ -702,7 +702,11 @@ namespace Syvevia.Framework.NavigationList
                     // it appears below them.
                     group.BringToFront();
 
-                    this.Groups.Add(group);
+                    // Groups.Add comes back here with the group already stored.
+                    if (this.Groups.Contains(group) == false)
+                    {
+                        this.Groups.Add(group);
+                    }
                 }
 
                 if (group.Items != null)
@@ -771,6 +775,9 @@ namespace Syvevia.Framework.NavigationList
                 return;
             }
 
+            item.OnItemSelected -= new EventHandler<NavigationListEventArgs>(this.item_OnItemSelected);
+            item.OnItemCheckedChanged -= new EventHandler<NavigationListEventArgs>(this.item_OnItemChecked);
+            item.OnItemDoubleClicked -= new EventHandler<NavigationListEventArgs>(this.item_OnItemDoubleClicked);
             this.Controls.Remove(item);
 
             this.items.Remove(item);
@@ -793,6 +800,7 @@ namespace Syvevia.Framework.NavigationList
                 this.items.Remove(item);
             }
 
+            this.Controls.Remove(group);
             this.groups.Remove(group);
             this.Invalidate();
         }
@@ -806,6 +814,9 @@ namespace Syvevia.Framework.NavigationList
             // Items is cleared afterwards.
             foreach (NavigationListItem item in this.Items)
             {
+                item.OnItemSelected -= new EventHandler<NavigationListEventArgs>(this.item_OnItemSelected);
+                item.OnItemCheckedChanged -= new EventHandler<NavigationListEventArgs>(this.item_OnItemChecked);
+                item.OnItemDoubleClicked -= new EventHandler<NavigationListEventArgs>(this.item_OnItemDoubleClicked);
                 this.Controls.Remove(item);
             }
 

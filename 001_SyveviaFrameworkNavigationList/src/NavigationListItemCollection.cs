@@ -51,7 +51,7 @@ namespace Syvevia.Framework.NavigationList
             // afterwards.
             var itm = base[index];
             base.RemoveItem(index);
-            if (itm != null)
+            if (itm != null && this.NavigationList != null)
             {
                 this.NavigationList.RemoveItem(itm);
             }
