@@ -44,7 +44,7 @@ namespace Syvevia.Framework.NavigationList
             }
             set
             {
-                this.values = value ?? new string[0];
+                this.values = value;
                 this.Invalidate();
             }
         }
@@ -203,7 +203,7 @@ namespace Syvevia.Framework.NavigationList
                 {
                     NavigationListColumn col = list.Columns[i];
                     var xl = X + list.ItemPadding.Left;
-                    if (i < this.Values.Length && this.Values[i] != null)
+                    if (i < this.Values.Length)
                     {
                         RectangleF cell = new RectangleF(xl, list.ItemPadding.Top, this.GetTextWidth(list, col), this.Height - list.ItemPadding.Top);
                         e.Graphics.DrawString(this.Values[i], this.Font, foreBrush, cell, sf);
@@ -316,11 +316,8 @@ namespace Syvevia.Framework.NavigationList
                 {
                     for (int i = 0; i < list.Columns.Count && i < this.Values.Length; i++)
                     {
-                        if (this.Values[i] != null)
-                        {
-                            SizeF stringSize = g.MeasureString(this.Values[i], this.Font, this.GetTextWidth(list, list.Columns[i]));
-                            height = Math.Max(height, (int)Math.Ceiling(stringSize.Height));
-                        }
+                        SizeF stringSize = g.MeasureString(this.Values[i], this.Font, this.GetTextWidth(list, list.Columns[i]));
+                        height = Math.Max(height, (int)Math.Ceiling(stringSize.Height));
                     }
                 }
             }
