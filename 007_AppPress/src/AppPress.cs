@@ -229,7 +229,7 @@ namespace AppPress
         /// <param name="p">p object from the passed parameter</param>
         /// <param name="formDefId">The FormDef of the Window to Popup</param>
         /// <param name="formId">If Popuping a normal Window the Id of the Record to Edit, Null if it's a New Record</param>
-        public static AppPressResponse Popup(PageData p, int formDefId, string formId)
+        public static AppPressResponse Popup(PageData p, long formDefId, string formId)
         {
             return Popup(p, p.FindFormDef(formDefId), formId, null);
         }
