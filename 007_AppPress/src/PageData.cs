@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.Text;
@@ -74,7 +75,8 @@ namespace AppPress
             if (formData == null)
             {
                 Type type = typeof(FormData).Assembly.GetTypes().FirstOrDefault(t => t.IsSubclassOf(typeof(FormData))
-                    && t.GetField("formDefId") != null && (long)t.GetField("formDefId").GetValue(null) == formDef.id);
+                    && t.GetField("formDefId", BindingFlags.Public | BindingFlags.Static) != null
+                    && (long)t.GetField("formDefId", BindingFlags.Public | BindingFlags.Static).GetValue(null) == formDef.id);
                 formData = type == null ? new FormData(this, formDef.id, containerFieldValue, formId)
                     : (FormData)Activator.CreateInstance(type, this, containerFieldValue, formId);
                 formData.IsNew = true;

@@ -79,7 +79,10 @@ namespace Enterprise.Tests
                 ("url", "file.aspx?id=1"), ("message", "data"), ("Value", "42"));
             Check(AppPressResponse.OpenUrl(p, "report.aspx", "_blank", "data", "43"), ClientActionType.OpenUrl,
                 ("url", "report.aspx"), ("id", "_blank"), ("message", "data"), ("Value", "43"));
+            Check(AppPressResponse.Popup(p, PickoneClass.formDefId, null), ClientActionType.Popup, ("popupTitle", "Pickone"), ("popupHeight", "auto"));
             Check(AppPressResponse.CloseWindow(p), ClientActionType.ClosePopupWindow);
+            Assert.Equal(0, p.pageStackCount);
+            Assert.DoesNotContain(p.formDatas, t => t is PickoneClass);
             // The session may open the two urls: the download as given, the other after the base url.
             var urls = p.sessionData.formDefIdAndFormIds.Select(t => t.url).ToList();
             Assert.Contains("file.aspx?id=1", urls);
@@ -195,6 +198,81 @@ namespace Enterprise.Tests
             AppPressResponse.CloseWindow(p);
             Assert.DoesNotContain(p.formDatas, t => t.id == newAction.id);
             Assert.Contains(p.formDatas, t => t.id == "11");
+        }
+
+        [Fact]
+        public void SessionDataIsReadFromTheSessionAndRegistersEachFormOnce()
+        {
+            Assert.Null(SessionData.TryGetSessionData());
+            var p = Page();
+            var context = new HttpContext(p.Request, p.Response);
+            System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(context, new System.Web.SessionState.HttpSessionStateContainer("s",
+                new System.Web.SessionState.SessionStateItemCollection(), new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies,
+                System.Web.SessionState.SessionStateMode.InProc, false));
+            HttpContext.Current = context;
+            try
+            {
+                context.Session["SessionData"] = p.sessionData;
+                Assert.Same(p.sessionData, SessionData.TryGetSessionData());
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            ButtonClass.Popup(p, "1", null);
+            ButtonClass.Popup(p, "1", null);
+            Assert.Single(p.sessionData.formDefIdAndFormIds);
+        }
+
+        // A row form OrderLinePopup linked to its Order by the ContainerId field OrderId.
+        static (FormDef, FormDef) OrderForms()
+        {
+            var order = new FormDef { id = -100, formName = "Order", TableName = "orders" };
+            var lines = new FormField { id = -101, fieldName = "Lines", Type = FormDefFieldType.FormContainer, OriginalType = FormDefFieldType.FormContainerPopup, formDef = order };
+            order.formFields.Add(lines);
+            var line = new FormDef { id = -102, formName = "OrderLinePopup", ContainerFormField = lines };
+            line.formFields.Add(new FormField { id = -103, fieldName = "OrderId", Type = FormDefFieldType.ContainerId, formDef = line });
+            line.formFields.Add(new FormField { id = -104, fieldName = "Item", Type = FormDefFieldType.Text, formDef = line });
+            FormDef.formDefs.Add(order);
+            FormDef.formDefs.Add(line);
+            return (order, line);
+        }
+
+        [Fact]
+        public void PopupOfRowIsLinkedToItsContainerOnlyWhenThatIsSaved()
+        {
+            var (order, line) = OrderForms();
+            try
+            {
+                var p = Page();
+                var saved = new FormData(p, -100, null, "500");
+                p.fieldValue = saved.GetFieldValue("Lines");
+                p.Popup(-102, null, null);
+                var a = p.appPressResponse.Single();
+                Assert.Equal("Order Line", a.popupTitle);
+                Assert.Equal("500", p.formDatas.Single(t => t.id == a.id).GetFieldValue("OrderId").Value);
+                Assert.Contains("id='AppPress:1:-102:-104:" + a.id + "'", a.fieldHtml);
+                // A new container with a table has no id to link to yet.
+                var unsaved = new FormData(p, -100, null);
+                p.fieldValue = unsaved.GetFieldValue("Lines");
+                var e = Assert.Throws<StopServerFunctionCallException>(() => p.Popup(-102, null, null));
+                Assert.Equal("Please Save Form First Before Adding Row", e.Message);
+                Assert.True(p.formDatas.Last(t => t.formDefId == -102).IsDeleted);
+                // A new container without a table gets a null link.
+                order.TableName = null;
+                p.Popup(-102, null, null);
+                Assert.Null(p.formDatas.Single(t => t.id == p.appPressResponse.Last().id).GetFieldValue("OrderId").Value);
+                // The row form opens only from its own container unless it is reusable.
+                p.fieldValue = new ButtonClass(p, null).Code;
+                Assert.Throws<System.Exception>(() => p.Popup(-102, null, null));
+                order.formFields[0].ReusablePopup = true;
+                p.Popup(-102, null, null);
+            }
+            finally
+            {
+                FormDef.formDefs.Remove(order);
+                FormDef.formDefs.Remove(line);
+            }
         }
 
         [Fact]
