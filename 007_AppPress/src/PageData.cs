@@ -235,6 +235,16 @@ namespace AppPress
             }
             set { }
         }
+        /// <summary>
+        /// The field whose function ran; the browser posts it again with functionCall when the
+        /// user answers a PromptClient.
+        /// </summary>
+        [DataMember(Name = "fieldName")]
+        long? fieldNameJson
+        {
+            get { return fieldValue == null || fieldValue.formField == null ? (long?)null : fieldValue.formField.id; }
+            set { }
+        }
         [DataMember(Name = "formFields")]
         List<FormField> formFieldsJson
         {

@@ -73,6 +73,9 @@ namespace Enterprise.Tests
             Check(AppPressResponse.SetPageNonDirty(), ClientActionType.SetPageNonDirty);
             p.fieldValue = button.Code;
             Check(AppPressResponse.PromptClient(p, "Sure?"), ClientActionType.PromptClient, ("message", "Sure?"), ("id", button.id));
+            // On Ok the script calls the same function for the same field again.
+            Assert.Equal("OnClick", Json(p)["functionCall"]);
+            Assert.Equal(-39656761661L, Json(p)["fieldName"]);
             Check(AppPressResponse.SetPageDirty(true), ClientActionType.SetPageDirty, ("Value", "1"));
             Check(AppPressResponse.SetPageDirty(false), ClientActionType.SetPageDirty, ("Value", "0"));
             Check(AppPressResponse.DownloadFile(p, "file.aspx?id=1", "data", "42"), ClientActionType.DownloadFile,
