@@ -75,8 +75,8 @@ namespace AppPress
         /// The form's skin, made from its fields when no skin file is named: one block per field,
         /// marked by FormNameFieldNameBegin/End, and a row block FieldNameRowBegin/End for each
         /// form container, left empty so that every row is shown with its own form's skin.
-        /// pdf shows values as text and leaves out buttons; popup adds the form error and the
-        /// bottom script marker; fieldsOnly gives the field blocks alone, as for a row.
+        /// pdf shows values as text and leaves out buttons; popup adds the bottom script marker;
+        /// fieldsOnly gives the field blocks alone, without the form error, as for a row.
         /// </summary>
         internal string GetSkin(PageData p, bool pdf, bool popup, string skinFileName, bool fieldsOnly)
         {

@@ -31,8 +31,8 @@ namespace AppPress
         /// <summary>
         /// Compiles a skin for the form of p.fieldValue: the blocks of hidden fields are left out,
         /// the row block of each form container is repeated for its rows (an empty row block
-        /// shows each row with its own form's skin), and every <!--@p.Method("FieldName")@-->
-        /// is replaced by what that PageData method returns. fieldSkin says the skin is the part
+        /// shows each row with its own form's skin), and every expression p.Method("FieldName")
+        /// between the skin's @ comment marks is replaced by what that PageData method returns. fieldSkin says the skin is the part
         /// of p.fieldValue alone, which is empty when the field is hidden; the markers are
         /// removed unless keepMarkers is set.
         /// </summary>
