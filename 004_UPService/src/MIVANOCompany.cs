@@ -1,5 +1,5 @@
 using System;
-using System.Data.SqlClient;
+using Npgsql;
 using System.Text;
 using System.Linq;
 using UPService.M4GOUPServiceTableAdapters;
@@ -60,7 +60,7 @@ namespace UPService
         /// lookup. The worker and error codes go to Company, while the version limit comes from
         /// this object. Returns null on any failed step.
         /// </summary>
-        public M4GOUPService.K2_Parameters_UP_OnLineRow GetParameters(UPService.MIVANOCompany Company, System.Data.SqlClient.SqlConnection SysDBConnection, System.Data.SqlClient.SqlConnection CompanyDBConnection, ref string DBLogin)
+        public M4GOUPService.K2_Parameters_UP_OnLineRow GetParameters(UPService.MIVANOCompany Company, NpgsqlConnection SysDBConnection, NpgsqlConnection CompanyDBConnection, ref string DBLogin)
         {
             //Check UP_OnLine version on the company database
             var da0 = new TB_DBMarkTableAdapter();
@@ -124,7 +124,7 @@ namespace UPService
             return null;
         }
 
-        public bool UpdateParameters(System.Data.SqlClient.SqlConnection SysDBConnection, ref string Login, bool bNotify, bool bRequest)
+        public bool UpdateParameters(NpgsqlConnection SysDBConnection, ref string Login, bool bNotify, bool bRequest)
         {
             // Builds a new company connection for each call. Login may come back replaced by the
             // defined login.
@@ -150,7 +150,7 @@ namespace UPService
                 if (bProcess)
                 {
                     //Report the notification parameters
-                    SetNotify(drup.NotifySuccess == "1", drup.NotifyFailure == "1");
+                    SetNotify(!drup.IsNotifySuccessNull() && drup.NotifySuccess == "1", !drup.IsNotifyFailureNull() && drup.NotifyFailure == "1");
 
                     if (bRequest)
                     {
@@ -242,16 +242,16 @@ namespace UPService
         /// empty strings, and the password stays empty unless DBPassword was set.
         /// PersistSecurityInfo true keeps the password in ConnectionString after opening.
         /// </summary>
-        public SqlConnection NewSqlConnection()
+        public NpgsqlConnection NewSqlConnection()
         {
-            var builder = new SqlConnectionStringBuilder();
-            builder.DataSource = m_DBServer ?? string.Empty;
-            builder.InitialCatalog = m_DBName ?? string.Empty;
+            var builder = new NpgsqlConnectionStringBuilder();
+            UPServiceManager.SetDataSource(builder, m_DBServer ?? string.Empty);
+            builder.Database = m_DBName ?? string.Empty;
             builder.PersistSecurityInfo = true;
-            builder.UserID = m_DBLogin ?? string.Empty;
+            builder.Username = m_DBLogin ?? string.Empty;
             builder.Password = m_DBPassword ?? string.Empty;
-            builder.ConnectTimeout = DBTimeout;
-            return new SqlConnection(builder.ConnectionString);
+            builder.Timeout = DBTimeout;
+            return new NpgsqlConnection(builder.ConnectionString);
         }
         /// <summary>
         /// Called only from GetParameters, when the looked-up login is the company's own.

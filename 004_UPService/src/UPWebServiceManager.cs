@@ -144,7 +144,7 @@ namespace UPService
                 {
                     var adapter = new UPService.LANNETOROsysDBTableAdapters.MSD_CompaniesTableAdapter();
                     adapter.Connection = NewSQLConnection(true);
-                    string sDatabase = adapter.GetDB(Company).ToString();
+                    string sDatabase = adapter.GetDB(Company)?.ToString();
                     if (!string.IsNullOrWhiteSpace(sDatabase))
                     {
                         XmlElement element = xmlResponse.CreateElement("SQLDatabase");
