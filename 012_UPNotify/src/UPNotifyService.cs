@@ -1,10 +1,11 @@
-using System.Configuration;
+using System;
 using System.ServiceProcess;
 
 namespace UPNotify
 {
     /// <summary>
-    /// The UPNotify service (run by mono-service here): its manager's timer does the work.
+    /// The UPNotify service (run by mono-service here): its manager's timer does the work. The start
+    /// parameter /verbose logs every run.
     /// </summary>
     public class UPNotifyService : ServiceBase
     {
@@ -18,9 +19,7 @@ namespace UPNotify
 
         protected override void OnStart(string[] args)
         {
-            bool bVerbose;
-            bool.TryParse(ConfigurationManager.AppSettings["Verbose"], out bVerbose);
-            m_Manager = new UPNotifyManager(bVerbose);
+            m_Manager = new UPNotifyManager(Array.IndexOf(args, "/verbose") >= 0);
             m_Manager.Start();
         }
 

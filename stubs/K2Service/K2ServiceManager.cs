@@ -1,8 +1,8 @@
 // Stand-in for the K2Service framework's K2ServiceManager (the framework is not served): the members its
-// managers call and override. Settings come from the program's appSettings, the event log is a text file
-// named after the log in the program's folder, and the timer runs ExecuteService.
+// managers call and override. Settings come from the file CfgName.config in the program's folder (the
+// appSettings form), the event log is a text file named after the log there, and the timer runs
+// ExecuteService.
 using System;
-using System.Configuration;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -51,7 +51,17 @@ namespace K2Service
         /// </summary>
         public string GetApplicationSetting(string Name, bool Required, string Default, XmlDocument xmlResponse)
         {
-            string sValue = ConfigurationManager.AppSettings[Name];
+            string sValue = null;
+            string sFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, CfgName + ".config");
+            if (File.Exists(sFile))
+            {
+                var xmlConfig = new XmlDocument();
+                xmlConfig.Load(sFile);
+                foreach (XmlElement element in xmlConfig.SelectNodes("/configuration/appSettings/add"))
+                {
+                    if (element.GetAttribute("key") == Name) sValue = element.GetAttribute("value");
+                }
+            }
             if (string.IsNullOrWhiteSpace(sValue))
             {
                 if (Required)
