@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -137,8 +136,10 @@ namespace Enterprise.Tests
 
             var bare = new UPMailTask(manager, "s", "C1", 1, "anna", start, "n-2");
             bare.SetTask("IMP", "Salary import", 3);
-            Assert.Equal(new[] { "Company: C1", "Notification 1 (Success)" },
-                bare.Body.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Select(l => l.Substring(0, Math.Min(l.Length, l.StartsWith("C") ? 11 : 24))));
+            lines = bare.Body.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(2, lines.Length);
+            Assert.Equal("Company: C1", lines[0]);
+            Assert.StartsWith("Notification 1 (Success) for anna", lines[1]);
         }
 
         [Fact]
