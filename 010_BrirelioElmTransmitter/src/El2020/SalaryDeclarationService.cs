@@ -1,4 +1,4 @@
-namespace El2020 {
+namespace Brirelio.Elm.Transmitter {
 
     using System.Xml.Serialization;
 
@@ -536,6 +536,42 @@ namespace El2020 {
             this.SecondOperand = SecondOperand;
             this.SystemDateTime = SystemDateTime;
             this.MonitoringID = MonitoringID;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.ServiceModel.MessageContractAttribute(WrapperName="CheckInteroperabilityResponse", WrapperNamespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", IsWrapped=true)]
+    public class CheckInteroperabilityResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=0)]
+        public bool UmlautStringIsCorrect;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=1)]
+        public bool FirstOperandIsCorrect;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=2)]
+        public string UmlautString;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=3)]
+        public decimal AdditionResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=4)]
+        public decimal SubtractionResult;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes", Order=5)]
+        public System.DateTime SystemDateTime;
+        
+        public CheckInteroperabilityResponse() {
+        }
+        
+        public CheckInteroperabilityResponse(bool UmlautStringIsCorrect, bool FirstOperandIsCorrect, string UmlautString, decimal AdditionResult, decimal SubtractionResult, System.DateTime SystemDateTime) {
+            this.UmlautStringIsCorrect = UmlautStringIsCorrect;
+            this.FirstOperandIsCorrect = FirstOperandIsCorrect;
+            this.UmlautString = UmlautString;
+            this.AdditionResult = AdditionResult;
+            this.SubtractionResult = SubtractionResult;
+            this.SystemDateTime = SystemDateTime;
         }
     }
 }

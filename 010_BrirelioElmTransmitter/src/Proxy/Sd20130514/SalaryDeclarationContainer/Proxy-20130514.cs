@@ -2,9 +2,6 @@ namespace Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer {
     using System;
     using System.Xml.Serialization;
     using System.Diagnostics.CodeAnalysis;
-    using Brirelio.Elm.Transmitter.Proxy.Sd20130514.RequestList;
-    using Brirelio.Elm.Transmitter.Proxy.Sd20130514.EnquiryBase;
-    using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclaration;
     using Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer;
 
 
@@ -141,15 +138,17 @@ namespace Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer {
     }
 }
 
-namespace Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclaration {
+namespace Brirelio.Elm.Transmitter {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum SexType {
         
-        F,
+        [System.Xml.Serialization.XmlEnumAttribute("F")]
+        Female,
         
-        M,
+        [System.Xml.Serialization.XmlEnumAttribute("M")]
+        Male,
     }
 }
 
