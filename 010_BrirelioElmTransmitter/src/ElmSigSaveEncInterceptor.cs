@@ -12,6 +12,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using System.ServiceModel.Security;
 using System.Globalization;
+using System.Numerics;
 
 namespace Brirelio.Elm.Transmitter
 {
@@ -103,6 +104,7 @@ namespace Brirelio.Elm.Transmitter
 		{		
 			// we need to set the SecurityTokenReference
 			ModifySecurityTokenReference(ref message);
+			SaveMessage(ref message, ResponseFilename);
 		}	
 
 		public override ChannelMessageInterceptor Clone()
@@ -170,7 +172,7 @@ namespace Brirelio.Elm.Transmitter
 					XmlElement x509IssuerNameXmlElement = responseDoc.CreateElement("ds", "X509IssuerName", "http://www.w3.org/2000/09/xmldsig#");
 					x509IssuerNameXmlElement.InnerText = ClientCertificate.Issuer;
 					XmlElement x509SerialNumberXmlElement = responseDoc.CreateElement("ds", "X509SerialNumber", "http://www.w3.org/2000/09/xmldsig#");
-					x509SerialNumberXmlElement.InnerText = Int64.Parse(ClientCertificate.SerialNumber, NumberStyles.HexNumber).ToString();
+					x509SerialNumberXmlElement.InnerText = BigInteger.Parse("0" + ClientCertificate.SerialNumber, NumberStyles.HexNumber).ToString();
 
 					x509DataXmlElement.AppendChild(x509IssuerSerialXmlElement);
 					x509IssuerSerialXmlElement.AppendChild(x509IssuerNameXmlElement);
@@ -216,7 +218,7 @@ namespace Brirelio.Elm.Transmitter
 					EncryptedKey encryptedKey = new EncryptedKey();
 					encryptedKey.LoadXml((XmlElement)envelopedKeyXmlNode);
 					EncryptedXml encryptedXml = new EncryptedXml(doc);
-					byte[] key = encryptedXml.DecryptEncryptedKey(encryptedKey);
+					byte[] key = EncryptedXml.DecryptKey(encryptedKey.CipherData.CipherValue, (RSA)ClientCertificate.PrivateKey, encryptedKey.EncryptionMethod.KeyAlgorithm == EncryptedXml.XmlEncRSAOAEPUrl);
 
 					// decrypt 
 					EncryptedData encryptedData = new EncryptedData();

@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using System.Security.AccessControl;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Principal;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -48,6 +52,65 @@ namespace Brirelio.Elm.Transmitter
 			using (XmlNodeReader reader = new XmlNodeReader(requestNode))
 			{
 				return (DeclareSalaryRequest)serializer.Deserialize(reader);
+			}
+		}
+
+		/// <summary>
+		/// A random suffix that makes each RequestID unique.
+		/// </summary>
+		public static String GetRandomRequestID()
+		{
+			return Guid.NewGuid().ToString("N").Substring(0, 12);
+		}
+
+		/// <summary>
+		/// Adds a certificate file (.crt/.cer) to the given store.
+		/// </summary>
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String filename)
+		{
+			return AddToStore(storeName, storeLocation, new X509Certificate2(filename));
+		}
+
+		/// <summary>
+		/// Adds a certificate with its private key (.p12/.pfx) to the given store.
+		/// </summary>
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String filename, String password, X509KeyStorageFlags keyStorageFlags)
+		{
+			return AddToStore(storeName, storeLocation, new X509Certificate2(filename, password, keyStorageFlags));
+		}
+
+		private static X509Certificate2 AddToStore(StoreName storeName, StoreLocation storeLocation, X509Certificate2 certificate)
+		{
+			X509Store store = new X509Store(storeName, storeLocation);
+			store.Open(OpenFlags.ReadWrite);
+			try
+			{
+				store.Add(certificate);
+			}
+			finally
+			{
+				store.Close();
+			}
+			return certificate;
+		}
+
+		/// <summary>
+		/// Lets the given account read the private key of the certificate (key container ACL). Keys without an ACL are left as they are.
+		/// </summary>
+		public static void AddAccessToCertificate(X509Certificate2 certificate, String account)
+		{
+			RSACryptoServiceProvider rsa = certificate.PrivateKey as RSACryptoServiceProvider;
+			if (rsa == null || rsa.CspKeyContainerInfo.CryptoKeySecurity == null)
+			{
+				return;
+			}
+
+			CspParameters cspParameters = new CspParameters(rsa.CspKeyContainerInfo.ProviderType, rsa.CspKeyContainerInfo.ProviderName, rsa.CspKeyContainerInfo.KeyContainerName);
+			cspParameters.Flags = CspProviderFlags.UseExistingKey | CspProviderFlags.UseMachineKeyStore;
+			cspParameters.CryptoKeySecurity = rsa.CspKeyContainerInfo.CryptoKeySecurity;
+			cspParameters.CryptoKeySecurity.AddAccessRule(new CryptoKeyAccessRule(new NTAccount(account), CryptoKeyRights.GenericRead, AccessControlType.Allow));
+			using (new RSACryptoServiceProvider(cspParameters))
+			{
 			}
 		}
 	}
