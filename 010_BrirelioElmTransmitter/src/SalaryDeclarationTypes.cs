@@ -1,6 +1,8 @@
+// The 2013-05-14 schema types that the proxy files beside this one refer to but do not hold. No schema file is in
+// the repository: these are written from what 010 and WinLohnBrowser (008) use of them, in the XmlSerializer form
+// of the proxy files beside them, with the XML namespaces of their schemas.
 namespace Brirelio.Elm.Transmitter {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -109,7 +111,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -152,7 +153,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -234,7 +234,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -251,7 +250,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -282,7 +280,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -339,7 +336,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ControlsMultiType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -369,7 +365,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -390,7 +385,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -422,7 +416,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -452,7 +445,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -586,7 +578,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -632,7 +623,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -677,7 +667,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -709,7 +698,6 @@ namespace Brirelio.Elm.Transmitter {
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxStateSuccessType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(SuccessResponseType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -739,7 +727,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -747,7 +734,6 @@ namespace Brirelio.Elm.Transmitter {
     public class TaxStateSuccessType : StateSuccessBaseType {
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -794,7 +780,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -852,7 +837,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -882,7 +866,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -925,7 +908,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -955,7 +937,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -998,7 +979,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1041,7 +1021,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1056,8 +1035,7 @@ namespace Brirelio.Elm.Transmitter {
         [System.Xml.Serialization.XmlElementAttribute("KTG-AMC", typeof(KTGAMCIdentificationType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("BVG-LPP", typeof(BVGLPPIdentificationType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("FAK-CAF", typeof(FAKCAFIdentificationType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Tax", typeof(TaxIdentificationType), Order=0)]
-        [System.Xml.Serialization.XmlElementAttribute("Statistic", typeof(StatisticIdentificationType), Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("Statistic", typeof(RequestIdentificationBaseType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("TaxAtSource", typeof(TaxAtSourceIdentificationType), Order=0)]
         public object Item {
             get {
@@ -1085,10 +1063,7 @@ namespace Brirelio.Elm.Transmitter {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(KTGAMCIdentificationType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BVGLPPIdentificationType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFIdentificationType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxIdentificationType))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatisticIdentificationType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxAtSourceIdentificationType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1131,7 +1106,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1152,7 +1126,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1173,7 +1146,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1194,7 +1166,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1215,7 +1186,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1236,7 +1206,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1257,23 +1226,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer")]
-    public class TaxIdentificationType : RequestIdentificationBaseType {
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
-    [System.SerializableAttribute()]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer")]
-    public class StatisticIdentificationType : RequestIdentificationBaseType {
-    }
-    
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1294,7 +1246,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1331,7 +1282,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1404,7 +1354,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1460,7 +1409,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1517,7 +1465,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1613,7 +1560,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1682,7 +1628,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -1725,7 +1670,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2002,7 +1946,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2032,7 +1975,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2101,7 +2043,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2157,7 +2098,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2213,7 +2153,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2380,7 +2319,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2618,7 +2556,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2649,7 +2586,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2705,7 +2641,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2800,7 +2735,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2832,7 +2766,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2849,7 +2782,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2892,7 +2824,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -2909,7 +2840,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum CivilStatusType {
@@ -2941,7 +2871,6 @@ namespace Brirelio.Elm.Transmitter {
         UNAdivorcedButYetToRemarry,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ResidenceCategoryType {
@@ -2977,7 +2906,6 @@ namespace Brirelio.Elm.Transmitter {
         ChefCadre,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum PayAgreementType {
@@ -2991,7 +2919,6 @@ namespace Brirelio.Elm.Transmitter {
         AbsentWithoutJustification,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer")]
     public enum LanguageCodeType {
@@ -3005,7 +2932,6 @@ namespace Brirelio.Elm.Transmitter {
         en,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(TypeName="LanguageCodeType", Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum LanguageCodeType1 {
@@ -3019,7 +2945,6 @@ namespace Brirelio.Elm.Transmitter {
         en,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum QualityLevelType {
@@ -3031,7 +2956,6 @@ namespace Brirelio.Elm.Transmitter {
         Information,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum CantonAddressType {
@@ -3089,7 +3013,6 @@ namespace Brirelio.Elm.Transmitter {
         ZH,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum CantonAndEXType {
@@ -3149,7 +3072,6 @@ namespace Brirelio.Elm.Transmitter {
         EX,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ItemsChoiceType2 {
@@ -3173,7 +3095,6 @@ namespace Brirelio.Elm.Transmitter {
         BVGLPPContributionPercentageSharedByThirdParty,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3229,7 +3150,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3288,7 +3208,6 @@ namespace Brirelio.Elm.Transmitter {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(DeclarationCategoryDetailEntryType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(DeclarationCategoryDetailMutationType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(DeclarationCategoryDetailWithdrawalType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3318,7 +3237,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3339,7 +3257,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3360,7 +3277,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3381,7 +3297,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum DeclarationCategoryReasonEntryType {
@@ -3393,7 +3308,6 @@ namespace Brirelio.Elm.Transmitter {
         Other,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum DeclarationCategoryReasonMutationType {
@@ -3415,7 +3329,6 @@ namespace Brirelio.Elm.Transmitter {
         Other,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum DeclarationCategoryReasonWithdrawalType {
@@ -3431,7 +3344,6 @@ namespace Brirelio.Elm.Transmitter {
         Other,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3462,7 +3374,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3493,7 +3404,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3653,7 +3563,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3722,7 +3631,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3766,7 +3674,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AHVAVSTotalsType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3861,7 +3768,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3882,7 +3788,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3912,7 +3817,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -3942,7 +3846,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4050,7 +3953,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4080,7 +3982,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4176,7 +4077,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4206,7 +4106,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4288,7 +4187,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4383,7 +4281,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4519,7 +4416,6 @@ namespace Brirelio.Elm.Transmitter {
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFCustomerIdentificationConsumerType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFCustomerIdentificationType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4588,7 +4484,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4596,7 +4491,6 @@ namespace Brirelio.Elm.Transmitter {
     public class FAKCAFCustomerIdentificationConsumerType : FAKCAFCustomerIdentificationBaseType {
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4619,7 +4513,6 @@ namespace Brirelio.Elm.Transmitter {
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxAtSourceCustomerIdentificationConsumerType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxAtSourceCustomerIdentificationType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4688,7 +4581,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4696,7 +4588,6 @@ namespace Brirelio.Elm.Transmitter {
     public class TaxAtSourceCustomerIdentificationConsumerType : TaxAtSourceCustomerIdentificationBaseType {
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4717,7 +4608,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4760,7 +4650,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4777,7 +4666,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4824,7 +4712,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ItemChoiceType1 {
@@ -4838,7 +4725,6 @@ namespace Brirelio.Elm.Transmitter {
         TaxAtSourceCode,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ItemChoiceType {
@@ -4850,7 +4736,6 @@ namespace Brirelio.Elm.Transmitter {
         WorkOrCompensatoryAndAnnuity,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ItemsChoiceType {
@@ -4868,7 +4753,6 @@ namespace Brirelio.Elm.Transmitter {
         ThirdPartyPeriodContribution,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum ItemsChoiceType1 {
@@ -4886,7 +4770,6 @@ namespace Brirelio.Elm.Transmitter {
         ThirdPartyPeriodContributionTotal,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum EmploymentType {
@@ -4900,7 +4783,6 @@ namespace Brirelio.Elm.Transmitter {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BVGLPPMinimalResultStateType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFMinimalResultStateType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatisticMinimalResultStateType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4931,7 +4813,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxAtSourceResultSuccessType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4953,7 +4834,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BVGLPPSuccessType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4976,7 +4856,6 @@ namespace Brirelio.Elm.Transmitter {
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFProcessingType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFSuccessType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -4997,7 +4876,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5031,7 +4909,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5065,7 +4942,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5087,7 +4963,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5108,7 +4983,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5164,7 +5038,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5262,7 +5135,6 @@ namespace Brirelio.Elm.Transmitter {
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatisticProcessingType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatisticSuccessType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5270,7 +5142,6 @@ namespace Brirelio.Elm.Transmitter {
     public class StatisticMinimalResultStateType : ResultStateBaseType {
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5304,7 +5175,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5325,7 +5195,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5355,7 +5224,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5377,7 +5245,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5408,7 +5275,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5477,7 +5343,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5599,7 +5464,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AHVAVSReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5660,7 +5524,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5669,7 +5532,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UVGLAAReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5730,7 +5592,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5739,7 +5600,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UVGZLAACReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5800,7 +5660,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5809,7 +5668,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(KTGAMCReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5870,7 +5728,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5879,7 +5736,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BVGLPPReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5940,7 +5796,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -5949,7 +5804,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FAKCAFReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6010,7 +5864,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6019,7 +5872,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TaxAtSourceReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6080,7 +5932,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6089,7 +5940,6 @@ namespace Brirelio.Elm.Transmitter {
     }
     
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StatisticReducedSalaryResultType))]
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6150,7 +6000,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6158,7 +6007,6 @@ namespace Brirelio.Elm.Transmitter {
     public class StatisticReducedSalaryResultType : StatisticSalaryResultType {
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6500,7 +6348,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6569,7 +6416,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6651,7 +6497,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6694,7 +6539,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6737,7 +6581,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6806,7 +6649,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6875,7 +6717,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -6931,7 +6772,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7013,7 +6853,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7044,7 +6883,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7087,7 +6925,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7234,7 +7071,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7277,7 +7113,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7762,7 +7597,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -7987,7 +7821,6 @@ namespace Brirelio.Elm.Transmitter {
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum EducationType {
@@ -8026,7 +7859,6 @@ namespace Brirelio.Elm.Transmitter {
         Item10,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum EmploymentContractType {
@@ -8059,7 +7891,6 @@ namespace Brirelio.Elm.Transmitter {
         Item8,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum PositionType {
@@ -8080,7 +7911,6 @@ namespace Brirelio.Elm.Transmitter {
         Item4,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer")]
     public enum ProcessType {
@@ -8092,7 +7922,6 @@ namespace Brirelio.Elm.Transmitter {
         Rejected,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("svcutil", "4.0.30319.18020")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
     public enum CategoryPredefinedType {
