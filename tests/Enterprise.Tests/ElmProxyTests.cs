@@ -148,6 +148,12 @@ namespace Enterprise.Tests
         {
             var file = RequestFile();
             var request = new SynchronizeContractRequest(file.RequestContext, file.Job, file.Substitution, file.SalaryDeclaration);
+            // saved as WinLohnBrowser's SaveSynchronizeContract does, the file is found again as a contract request
+            string saved = Path.Combine(fixture.Dir, "contract.xml");
+            using (var writer = new StreamWriter(saved))
+                new XmlSerializer(typeof(SynchronizeContractRequest), Sdst).Serialize(writer, request);
+            Assert.Equal("DECL-2024-1", ElmUtils.DeclareSalaryRequestFromFile(saved).RequestContext.RequestID);
+
             var synchronized = Proxy(ProtectionLevel.Sign, "contract").SynchronizeContract(request);
             var status = Proxy(ProtectionLevel.Sign, "contractstatus").GetStatusFromSynchronizeContract(new GetStatusFromSynchronizeContractRequest(request.RequestContext, synchronized.JobKey));
             var bvg = ((PlausibleNotificationsType)status.PlausibilityState.Item).JobState.BVGLPP[0];
