@@ -91,7 +91,55 @@ namespace Brirelio.Elm.Transmitter
 			{
 				store.Close();
 			}
+			if (certificate.HasPrivateKey && Type.GetType("Mono.Runtime") != null)
+			{
+				PersistMonoStoreKey(certificate, storeLocation);
+			}
 			return certificate;
+		}
+
+		/// <summary>
+		/// Mono's store keeps only the certificate; it finds the private key in the key container named after the hash
+		/// (by the signature's hash algorithm) of the certificate's to-be-signed part.
+		/// </summary>
+		private static void PersistMonoStoreKey(X509Certificate2 certificate, StoreLocation storeLocation)
+		{
+			byte[] raw = certificate.RawData;
+			int start = 1 + DerLengthSize(raw, 1);
+			int length = 1 + DerLengthSize(raw, start + 1) + DerLength(raw, start + 1);
+			String hashName = certificate.SignatureAlgorithm.FriendlyName.Replace("RSA", "").ToUpperInvariant();
+			byte[] hash = HashAlgorithm.Create(hashName).ComputeHash(raw, start, length);
+
+			CspParameters cspParameters = new CspParameters();
+			cspParameters.KeyContainerName = BitConverter.ToString(hash).Replace("-", "");
+			if (storeLocation == StoreLocation.LocalMachine)
+			{
+				cspParameters.Flags = CspProviderFlags.UseMachineKeyStore;
+			}
+			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(cspParameters))
+			{
+				rsa.PersistKeyInCsp = true;
+				rsa.ImportParameters(((RSA)certificate.PrivateKey).ExportParameters(true));
+			}
+		}
+
+		private static int DerLengthSize(byte[] der, int offset)
+		{
+			return der[offset] < 0x80 ? 1 : 1 + (der[offset] & 0x7f);
+		}
+
+		private static int DerLength(byte[] der, int offset)
+		{
+			if (der[offset] < 0x80)
+			{
+				return der[offset];
+			}
+			int length = 0;
+			for (int i = 1; i <= (der[offset] & 0x7f); i++)
+			{
+				length = (length << 8) | der[offset + i];
+			}
+			return length;
 		}
 
 		/// <summary>

@@ -198,12 +198,15 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void ElmUtilsInstallsCertificateFilesAndMakesRequestIDs()
+        public void ElmUtilsInstallsCertificateWithItsKeyAndMakesRequestIDs()
         {
-            ElmUtils.InstallCertificate(StoreName.AddressBook, StoreLocation.CurrentUser, Path.Combine(fixture.Dir, "client.p12"), "test", X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
+            // the service key is in no store yet: the installed certificate must come back from the store with it
+            ElmUtils.InstallCertificate(StoreName.AddressBook, StoreLocation.CurrentUser, Path.Combine(fixture.Dir, "service.p12"), "test", X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
             var store = new X509Store(StoreName.AddressBook, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadOnly);
-            Assert.Single(store.Certificates.Find(X509FindType.FindByThumbprint, fixture.ClientThumbprint, false));
+            var found = store.Certificates.Find(X509FindType.FindByThumbprint, fixture.ServiceThumbprint, false);
+            Assert.Single(found);
+            Assert.True(found[0].HasPrivateKey);
             store.Close();
 
             Assert.NotEqual(ElmUtils.GetRandomRequestID(), ElmUtils.GetRandomRequestID());
