@@ -10,11 +10,9 @@ using javax.xml.transform.sax;
 using javax.xml.transform.stream;
 
 using org.apache.fop.apps;
-using org.apache.fop.messaging;
 
 using org.xml.sax;
 
-using Xml2Pdf;
 using System;
 using System.Drawing.Imaging;
 namespace Brirelio.Elm.Viewgen.Shared

@@ -5,8 +5,6 @@ using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Xml;
-using Xml2Pdf;
-using org.apache.fop.messaging;
 using org.apache.fop.apps;
 
 using System;

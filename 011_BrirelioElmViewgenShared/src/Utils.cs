@@ -43,10 +43,11 @@ namespace Brirelio.Elm.Viewgen.Shared
 	        string tempXmlConfigFile = null;
 		    try {
 		        // config-change -> path of font               
-	            DirectoryInfo directory = System.IO.Directory.GetParent(Environment.GetFolderPath(Environment.SpecialFolder.System));
+	            string systemFolder = Environment.GetFolderPath(Environment.SpecialFolder.System);
 		        // The fonts folder is taken as the sibling of the system folder, e.g.
-		        // C:\Windows\System32 gives C:\Windows\Fonts.
-		        string baseConfigFontsPath = Path.Combine(directory.FullName, "Fonts");
+		        // C:\Windows\System32 gives C:\Windows\Fonts; Mono has no system folder, there the
+		        // machine's fonts are in /usr/share/fonts.
+		        string baseConfigFontsPath = systemFolder.Length > 0 ? Path.Combine(System.IO.Directory.GetParent(systemFolder).FullName, "Fonts") : "/usr/share/fonts";
 		        
 		        // read configuration                
 		        XmlResourceResolver fopResourceResolver = new XmlResourceResolver(typeof(Utils));
