@@ -255,11 +255,11 @@ namespace Brirelio.Elm.Viewgen.Shared
 
             // Errors are logged at INFO level; with the logger at ERROR level these entries are
             // still written.
-            log.WriteLine("ERROR: " + exception.Message, LogLevel.INFO); //as the ERROR would be shown at the end of the logfile it is annoying
-            log.WriteLine("TYPE: " + exception.GetType(), LogLevel.INFO);
+            Logger.WriteLine(log, "ERROR: " + exception.Message, LogLevel.INFO); //as the ERROR would be shown at the end of the logfile it is annoying
+            Logger.WriteLine(log, "TYPE: " + exception.GetType(), LogLevel.INFO);
             if (exception.InnerException != null)
             {
-                log.WriteLine("InnerException:", LogLevel.INFO);
+                Logger.WriteLine(log, "InnerException:", LogLevel.INFO);
                 PrintException(exception.InnerException);
             }
         }

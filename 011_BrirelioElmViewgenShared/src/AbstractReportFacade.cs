@@ -140,11 +140,11 @@ namespace Brirelio.Elm.Viewgen.Shared
                 }
                 else
                 {
-                    // These go through the two-argument overloads, which are defined only on
-                    // Logger.
-                    writer.WriteLine("Invalid parameters for specified plugin:", LogLevel.INFO);
-                    writer.WriteLine("", LogLevel.INFO);
-                    writer.WriteLine(GetUsageString(), LogLevel.INFO);
+                    // Written at INFO level through Logger's level overload, whatever the
+                    // writer.
+                    Logger.WriteLine(writer, "Invalid parameters for specified plugin:", LogLevel.INFO);
+                    Logger.WriteLine(writer, "", LogLevel.INFO);
+                    Logger.WriteLine(writer, GetUsageString(), LogLevel.INFO);
                 }
             }
             else

@@ -85,6 +85,24 @@ namespace Brirelio.Elm.Viewgen.Shared
         }
 
         /// <summary>
+        /// Writes a message of the given level to any writer: a Logger filters it by level, the
+        /// console and string writers take the text as it is. A call on a TextWriter variable
+        /// would otherwise bind to TextWriter.WriteLine(format, arg) and drop the level.
+        /// </summary>
+        public static void WriteLine(TextWriter writer, string value, LogLevel aktLevel)
+        {
+            Logger logger = writer as Logger;
+            if (logger != null)
+            {
+                logger.WriteLine(value, aktLevel);
+            }
+            else
+            {
+                writer.WriteLine(value);
+            }
+        }
+
+        /// <summary>
         /// Only the message is logged; the exception type and stack trace are dropped.
         /// </summary>
         public void WriteLine(Exception exception, LogLevel aktLevel)

@@ -26,12 +26,12 @@ namespace Brirelio.Elm.Viewgen
         {
             var assemblies = Assembly.GetExecutingAssembly().GetReferencedAssemblies();
             foreach (var assembly in assemblies) {
-                writer.WriteLine("Assembly: " + assembly.Name, LogLevel.INFO);
-                writer.WriteLine("Version: " + assembly.Version, LogLevel.INFO);
-                writer.WriteLine("", LogLevel.INFO);
+                Logger.WriteLine(writer, "Assembly: " + assembly.Name, LogLevel.INFO);
+                Logger.WriteLine(writer, "Version: " + assembly.Version, LogLevel.INFO);
+                Logger.WriteLine(writer, "", LogLevel.INFO);
             }
-            writer.WriteLine("Assembly: " + Assembly.GetExecutingAssembly().GetName().Name, LogLevel.INFO);
-            writer.WriteLine("Assembly: " + Assembly.GetExecutingAssembly().GetName().Version, LogLevel.INFO);
+            Logger.WriteLine(writer, "Assembly: " + Assembly.GetExecutingAssembly().GetName().Name, LogLevel.INFO);
+            Logger.WriteLine(writer, "Assembly: " + Assembly.GetExecutingAssembly().GetName().Version, LogLevel.INFO);
             // Ends the process here, so no report runs after printing versions.
             Environment.Exit(0);
         }
@@ -205,13 +205,6 @@ namespace Brirelio.Elm.Viewgen
                 PrintVersions(directConsole);
             }
 
-            // "statisticsreport" is accepted as an alias, compared case-insensitively.
-            if ("statisticsreport".Equals(options.Plugin.ToLower()))
-            {
-                options.Plugin = "DocInfoReport";
-            }
-
-
             // Console output from the plugins goes to console.log in the temp directory. Reporting
             // goes through directConsole, which was chosen before the redirect.
             using (new ConsoleToFile(Utils.GetTempDirectory() + "/console.log"))
@@ -287,6 +280,12 @@ namespace Brirelio.Elm.Viewgen
             // fail.
             if (parser.ParseArguments(mpargs.MainArgs, options, directConsole))
             {
+                // "statisticsreport" is accepted as an alias, compared case-insensitively.
+                if ("statisticsreport".Equals(options.Plugin.ToLower()))
+                {
+                    options.Plugin = "DocInfoReport";
+                }
+
                 try
                 {
                     // The path is normalized to backslashes before checking that the file exists.
@@ -301,7 +300,7 @@ namespace Brirelio.Elm.Viewgen
                     var version = doc.GetVersion;
                     // A document whose version is not recognized is rejected before any plugin is
                     // looked up.
-                    if (version == Shared.Version.None) throw new InvalidDataException("Not a valid ELM document");
+                    if (version == Shared.Version.Unknown) throw new InvalidDataException("Not a valid ELM document");
 
                     bool plugin_found = false;
                     PluginServices.AvailablePlugin plugin = new PluginServices.AvailablePlugin();
@@ -372,8 +371,8 @@ namespace Brirelio.Elm.Viewgen
                     throw new Exception("Something might be wrong with the order of your arguments! Hint: Put required arguments first.");
                 }
                 directConsole.Write(Environment.CommandLine);
-                directConsole.WriteLine("Something might be wrong with the order of your arguments!", LogLevel.INFO);
-                directConsole.WriteLine("Hint: Put required arguments first.", LogLevel.INFO);
+                Logger.WriteLine(directConsole, "Something might be wrong with the order of your arguments!", LogLevel.INFO);
+                Logger.WriteLine(directConsole, "Hint: Put required arguments first.", LogLevel.INFO);
             }
         }
 
@@ -382,10 +381,10 @@ namespace Brirelio.Elm.Viewgen
         /// </summary>
         private static void PrintException(Exception exception, TextWriter directConsole)
         {
-            directConsole.WriteLine("ERROR: " + exception.Message, LogLevel.ERROR);
-            directConsole.WriteLine("TYPE: " + exception.GetType(), LogLevel.ERROR);
+            Logger.WriteLine(directConsole, "ERROR: " + exception.Message, LogLevel.ERROR);
+            Logger.WriteLine(directConsole, "TYPE: " + exception.GetType(), LogLevel.ERROR);
             if (exception.InnerException != null) {
-                directConsole.WriteLine("InnerException:", LogLevel.ERROR);
+                Logger.WriteLine(directConsole, "InnerException:", LogLevel.ERROR);
                 PrintException(exception.InnerException, directConsole);
             }
         }

@@ -24,7 +24,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20051002
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version1;
+			return Version.NS20051002;
 		}
 		#endregion
 	}
@@ -41,7 +41,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20051002
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version1;
+			return Version.NS20051002;
 		}
 
 		public override string GetDescription()
@@ -87,7 +87,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20051002
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version1;
+			return Version.NS20051002;
 		}
 		#endregion
 	}
@@ -106,7 +106,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20051002
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version1;
+			return Version.NS20051002;
 		}
 
 		public override string GetDescription()

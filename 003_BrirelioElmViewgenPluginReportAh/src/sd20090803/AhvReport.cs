@@ -15,7 +15,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20090803
 		/// </summary>
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version2;
+			return Version.NS20090803;
 		}
 		#endregion
 	}
@@ -27,7 +27,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20090803
 	{
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version2;
+			return Version.NS20090803;
 		}
 
 		/// <summary>
@@ -48,7 +48,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20090803
 		#region implementation of abstract methods
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version2;
+			return Version.NS20090803;
 		}
 		#endregion
 	}
@@ -58,7 +58,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20090803
 	{
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version2;
+			return Version.NS20090803;
 		}
 
 		/// <summary>

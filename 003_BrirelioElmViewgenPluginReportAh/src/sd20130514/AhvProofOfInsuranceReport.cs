@@ -38,7 +38,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 	}
 }

@@ -9,7 +9,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 	{
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 
 		protected override AbstractReport GetReport()
@@ -26,7 +26,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 		#region implementation of abstract methods
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 		#endregion
 	}
@@ -44,7 +44,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 
 		public override string GetDescription()
@@ -91,7 +91,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 		#region implementation of abstract methods
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 		#endregion
 	}
@@ -100,7 +100,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 	{
 		public override Version GetSupportedVersion() 
 		{
-			return Version.Version3;
+			return Version.NS20130514;
 		}
 
 		/// <summary>
