@@ -18,8 +18,8 @@ namespace CommandLine
 			LongName = longName;
 		}
 
-		public string ShortName { get; private set; }
-		public string LongName { get; private set; }
+		internal string ShortName { get; private set; }
+		internal string LongName { get; private set; }
 		public bool Required { get; set; }
 		public string HelpText { get; set; }
 
@@ -42,8 +42,8 @@ namespace CommandLine
 			LongName = "help";
 		}
 
-		public string ShortName { get; private set; }
-		public string LongName { get; private set; }
+		internal string ShortName { get; private set; }
+		internal string LongName { get; private set; }
 		public string HelpText { get; set; }
 	}
 

@@ -12,9 +12,9 @@ namespace java.io
 			write(b, 0, b.Length);
 		}
 
-		public abstract void write(byte[] b, int off, int len);
+		internal abstract void write(byte[] b, int off, int len);
 
-		public virtual void flush()
+		internal virtual void flush()
 		{
 		}
 
@@ -28,7 +28,7 @@ namespace java.io
 	{
 		private readonly MemoryStream buffer = new MemoryStream();
 
-		public override void write(byte[] b, int off, int len)
+		internal override void write(byte[] b, int off, int len)
 		{
 			buffer.Write(b, off, len);
 		}
@@ -57,12 +57,12 @@ namespace java.io
 		{
 		}
 
-		public override void write(byte[] b, int off, int len)
+		internal override void write(byte[] b, int off, int len)
 		{
 			stream.Write(b, off, len);
 		}
 
-		public override void flush()
+		internal override void flush()
 		{
 			stream.Flush();
 		}
@@ -87,12 +87,12 @@ namespace java.io
 			this.output = output;
 		}
 
-		public override void write(byte[] b, int off, int len)
+		internal override void write(byte[] b, int off, int len)
 		{
 			buffer.Write(b, off, len);
 		}
 
-		public override void flush()
+		internal override void flush()
 		{
 			output.write(buffer.GetBuffer(), 0, (int)buffer.Length);
 			buffer.SetLength(0);
@@ -155,7 +155,7 @@ namespace java.io
 			path = pathname;
 		}
 
-		public string getPath()
+		internal string getPath()
 		{
 			return path;
 		}
@@ -176,22 +176,15 @@ namespace java.io
 		}
 	}
 
-	public class IOException : Exception
+	public class FileNotFoundException : Exception
 	{
-		public IOException(string message) : base(message)
+		public FileNotFoundException(string message) : base(message)
 		{
 		}
 
 		public void printStackTrace()
 		{
 			java.lang.Throwable.instancehelper_printStackTrace(this);
-		}
-	}
-
-	public class FileNotFoundException : IOException
-	{
-		public FileNotFoundException(string message) : base(message)
-		{
 		}
 	}
 }
