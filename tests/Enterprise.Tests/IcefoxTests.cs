@@ -14,10 +14,10 @@ namespace Enterprise.Tests
         [Fact]
         public void FoFileBecomesPdfOrRtf()
         {
-            string dir = Pdf.TempDir("icefox");
+            string dir = FopPdf.TempDir("icefox");
             string fo = Path.GetFullPath(Path.Combine("data", "icefox", "hello.fo"));
             Assert.Equal(0, Run(fo, Path.Combine(dir, "hello.pdf")));
-            Assert.Contains("iceFoX test page", Pdf.Text(Path.Combine(dir, "hello.pdf")));
+            Assert.Contains("iceFoX test page", FopPdf.Text(Path.Combine(dir, "hello.pdf")));
 
             Assert.Equal(0, Run(fo, Path.Combine(dir, "hello.RTF")));
             string rtf = File.ReadAllText(Path.Combine(dir, "hello.RTF"));

@@ -13,7 +13,7 @@ namespace Enterprise.Tests
         [Fact]
         public void XmlToPdfRunsStylesheetWithParametersAndImports()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             var info = new XmlToPdfInfo
             {
                 Xml = File.ReadAllText(Path.Combine("data", "xml2pdf", "company.xml")),
@@ -27,7 +27,7 @@ namespace Enterprise.Tests
             var pdf = new java.io.ByteArrayOutputStream();
             Utils.XmlToPdf(info, pdf);
             File.WriteAllBytes(Path.Combine(dir, "staff.pdf"), pdf.toByteArray());
-            string text = Pdf.Text(Path.Combine(dir, "staff.pdf"));
+            string text = FopPdf.Text(Path.Combine(dir, "staff.pdf"));
             Assert.Contains("Staff of Muster Bau AG", text);
             Assert.Contains("Luca Rossi: 61500.50", text);
         }

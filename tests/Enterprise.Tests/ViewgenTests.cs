@@ -45,11 +45,11 @@ namespace Enterprise.Tests
         [Fact]
         public void AhvReportOfEachVersionListsThePersonsWithTheirAhvSalaries()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             foreach (string version in new[] { "20051002", "20090803", "20130514" })
             {
                 Viewgen("-p", "AhvReport", "-x", Sample("sample" + version), "-o", dir);
-                string text = Pdf.Text(Path.Combine(dir, "sample" + version + ".pdf"));
+                string text = FopPdf.Text(Path.Combine(dir, "sample" + version + ".pdf"));
                 Assert.Contains("AHV-Lohnbescheinigung", text);
                 Assert.Matches(@"756\.1234\.5678\.97\s+Keller Anna\s+12\.04\.1971.*84000\.00", text);
                 Assert.Contains("Rossi Luca", text);
@@ -57,15 +57,15 @@ namespace Enterprise.Tests
                 Assert.Matches(@"Total\s+236000\.00\s+210000\.00\s+26000\.00", text);
             }
             Viewgen("-p", "ahvreport", "-x", Sample("sample20051002"), "-l", "FR", "-w", "-f", "fr.pdf", "-o", dir);
-            Assert.Contains("Attestation des salaires AVS", Pdf.Text(Path.Combine(dir, "fr.pdf")));
+            Assert.Contains("Attestation des salaires AVS", FopPdf.Text(Path.Combine(dir, "fr.pdf")));
         }
 
         [Fact]
         public void AhvFreeReportListsOnlyThePersonWithoutAhv()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             Viewgen("-p", "AhvFreeReport", "-x", Sample("sample20090803"), "-o", dir, "-l", "IT");
-            string text = Pdf.Text(Path.Combine(dir, "sample20090803.pdf"));
+            string text = FopPdf.Text(Path.Combine(dir, "sample20090803.pdf"));
             Assert.Contains("Persone non soggette all'AVS", text);
             Assert.Contains("Favre Chloé", text);
             Assert.DoesNotContain("Keller", text);
@@ -75,9 +75,9 @@ namespace Enterprise.Tests
         [Fact]
         public void ProofOfInsuranceGivesAPageForEachPersonThatAsksForIt()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             Viewgen("-p", "AhvProofOfInsuranceReport", "-x", Sample("sample20130514"), "-o", dir, "-f", "proof.pdf");
-            string[] pages = Pdf.Text(Path.Combine(dir, "proof.pdf")).Split('\f');
+            string[] pages = FopPdf.Text(Path.Combine(dir, "proof.pdf")).Split('\f');
             Assert.Contains("AHV-Versicherungsnachweis", pages[0]);
             Assert.Matches(@"Keller Anna[\s\S]*Eintritt\s+01\.03\.2014", pages[0]);
             Assert.Contains("Rossi Luca", pages[1]);
@@ -107,7 +107,7 @@ namespace Enterprise.Tests
         [Fact]
         public void LogFileGetsTheMessagesOfItsLevel()
         {
-            string log = Path.Combine(Pdf.TempDir("viewgen"), "viewgen.log");
+            string log = Path.Combine(FopPdf.TempDir("viewgen"), "viewgen.log");
             Viewgen("-p", "AhvReport", "-x", Sample("sample20051002"), "--log", log, "-L", "INFO", "-q");
             string text = File.ReadAllText(log);
             Assert.Contains("Invalid parameters for specified plugin:", text);
@@ -117,9 +117,9 @@ namespace Enterprise.Tests
         [Fact]
         public void AnonymizeReplacesTheNamesBeforeTheReport()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             Viewgen("-p", "AhvReport", "-x", Sample("sample20051002"), "-a", "-o", dir);
-            string text = Pdf.Text(Path.Combine(dir, "sample20051002.pdf"));
+            string text = FopPdf.Text(Path.Combine(dir, "sample20051002.pdf"));
             Assert.DoesNotContain("Keller", text);
             Assert.DoesNotContain("756.1234.5678.97", text);
             Assert.DoesNotContain("123.45.678.901", text);
@@ -131,7 +131,7 @@ namespace Enterprise.Tests
         [Fact]
         public void BrokenDocumentIsLoggedByTheValidation()
         {
-            string dir = Pdf.TempDir("viewgen");
+            string dir = FopPdf.TempDir("viewgen");
             string output = Viewgen("-p", "AhvReport", "-x", Sample("broken20130514"), "-o", dir, "-L", "INFO");
             Assert.Contains("ERROR: Validating", output);
             Assert.Contains("The value '84 000' is invalid", output);

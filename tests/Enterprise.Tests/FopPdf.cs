@@ -5,7 +5,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     // Reads what a PDF shows, with poppler's pdftotext.
-    static class Pdf
+    static class FopPdf
     {
         public static string Text(string pdf)
         {
