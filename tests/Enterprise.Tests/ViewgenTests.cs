@@ -27,11 +27,12 @@ namespace Enterprise.Tests
         }
 
         // Starts the program from the tests' folder, which also holds the probe above, as the README's start
-        // command does, and returns what it wrote to the console.
+        // command does, and returns what it wrote to the console. The temporary files go to a folder of their own
+        // (-t), as every report run empties the default one.
         static string Viewgen(params string[] args)
         {
             var info = new ProcessStartInfo("mono") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            info.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Brirelio.Elm.Viewgen.exe") + "\" \"" + string.Join("\" \"", args) + "\"";
+            info.Arguments = "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Brirelio.Elm.Viewgen.exe") + "\" \"" + string.Join("\" \"", args) + "\" -t \"" + FopPdf.TempDir("viewgen_temp") + "\"";
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (var process = Process.Start(info))
             {
