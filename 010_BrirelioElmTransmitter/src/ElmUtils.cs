@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -49,6 +50,42 @@ namespace Brirelio.Elm.Transmitter
 			{
 				return (DeclareSalaryRequest)serializer.Deserialize(reader);
 			}
+		}
+
+		// Placeholder members for 008 until issue 7 (helper "elm") completes ElmUtils.
+
+		/// <summary>
+		/// A random suffix that makes a RequestID unique.
+		/// </summary>
+		public static String GetRandomRequestID()
+		{
+			return Guid.NewGuid().ToString("N").Substring(0, 8);
+		}
+
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String file)
+		{
+			return InstallCertificate(storeName, storeLocation, new X509Certificate2(file));
+		}
+
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String file, String password, X509KeyStorageFlags flags)
+		{
+			return InstallCertificate(storeName, storeLocation, new X509Certificate2(file, password, flags));
+		}
+
+		private static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, X509Certificate2 cert)
+		{
+			X509Store store = new X509Store(storeName, storeLocation);
+			store.Open(OpenFlags.ReadWrite);
+			store.Add(cert);
+			store.Close();
+			return cert;
+		}
+
+		/// <summary>
+		/// Grants an account read access to the certificate's private key: a Windows ACL, nothing to do on Mono.
+		/// </summary>
+		public static void AddAccessToCertificate(X509Certificate2 cert, String account)
+		{
 		}
 	}
 }
