@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using Brirelio.Elm.Ahv.V1;
+using Brirelio.Elm.Transmitter;
 
 namespace WinLohnBrowser
 {

@@ -169,10 +169,6 @@ namespace WinLohnBrowser
                 {
                 }
             }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
-            }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
                 showSalaryDeclarationFault(faultException);
@@ -228,10 +224,6 @@ namespace WinLohnBrowser
                 {
                 }
             }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
-            }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
                 showSalaryDeclarationFault(faultException);
@@ -269,10 +261,6 @@ namespace WinLohnBrowser
                 finally
                 {
                 }
-            }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
             }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
@@ -327,10 +315,6 @@ namespace WinLohnBrowser
                 {
                 }
             }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
-            }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
                 showSalaryDeclarationFault(faultException);
@@ -364,7 +348,7 @@ namespace WinLohnBrowser
             {
                 try
                 {
-                    Response = _ActProxy.GetResultFromSynchronizeContract(Request);
+                    Response = _ActProxy.GetStatusFromSynchronizeContract(Request);
                 }
                 catch (MessageSecurityException MSEE)
                 {
@@ -373,10 +357,6 @@ namespace WinLohnBrowser
                 finally
                 {
                 }
-            }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
             }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
@@ -424,10 +404,6 @@ namespace WinLohnBrowser
                 finally
                 {
                 }
-            }
-            catch (FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> faultException)
-            {
-                showSalaryDeclarationFault(faultException);
             }
             catch (FaultException<SalaryDeclarationFaultType> faultException)
             {
@@ -900,45 +876,6 @@ namespace WinLohnBrowser
             }
 
             MessageBox.Show(sb.ToString(), "SalaryDeclarationFault", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
-        private static void showSalaryDeclarationFault(FaultException<Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType> sdFault)
-        {
-            Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType sdFaultDetail = sdFault.Detail as Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.SalaryDeclarationFaultType;
-            StringBuilder sb = new StringBuilder();
-
-            sb.AppendLine("FaultString: " + sdFault.Message);
-            sb.AppendLine("FaultState.Code: " + sdFaultDetail.FaultState.Code);
-            if (sdFaultDetail.FaultState.Error != null)
-            {
-                sb.Append(GetNotifications(sdFaultDetail.FaultState.Error, "Error"));
-            }
-            if (sdFaultDetail.FaultState.Warning != null)
-            {
-                sb.Append(GetNotifications(sdFaultDetail.FaultState.Warning, "Warning"));
-            }
-            if (sdFaultDetail.FaultState.Info != null)
-            {
-                sb.Append(GetNotifications(sdFaultDetail.FaultState.Info, "Info"));
-            }
-
-            MessageBox.Show(sb.ToString(), "SalaryDeclarationFault", MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
-        /// <summary>
-        /// Each notification becomes four lines, starting with the given category.
-        /// </summary>
-        private static string GetNotifications(Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.NotificationsType notifications, string type)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (Brirelio.Elm.Transmitter.Proxy.Sd20130514.SalaryDeclarationContainer.NotificationType notification in notifications)
-            {
-                sb.AppendLine("Type: " + type);
-                sb.AppendLine("Notification.QualityLevel: " + notification.QualityLevel);
-                sb.AppendLine("Notification.Description: " + notification.Description);
-                sb.AppendLine("Notification.DescriptionCode: " + notification.DescriptionCode.ToString());
-            }
-            return sb.ToString();
         }
 
         /// <summary>

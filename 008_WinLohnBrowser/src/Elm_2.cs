@@ -7,14 +7,13 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.InteropServices;
 
-using com.sme.transmitter;
+using Brirelio.Elm.Transmitter;
 using System.ServiceModel;
 using System.Collections.Generic;
 
 using System.Security.Cryptography.Xml;
 
 
-using Brirelio.Elm.Viewgen.Plugin.Report.Fak;
 
 namespace WinLohnBrowser
 {
@@ -248,8 +247,8 @@ namespace WinLohnBrowser
                 NeuesKind[k].DateOfBirth = DB.getDatefromInt(drSelectKinder[k]["kind_geb_dat"].ToString());
                 NeuesKind[k].SVASNumber = drSelectKinder[k]["soznr"].ToString();
                 NeuesKind[k].DateOfBirthSpecified = true;
-                if (drSelectKinder[k]["sex"].ToString() == "1") NeuesKind[k].Sex = SexType.male;
-                else NeuesKind[k].Sex = SexType.female;
+                if (drSelectKinder[k]["sex"].ToString() == "1") NeuesKind[k].Sex = SexType.Male;
+                else NeuesKind[k].Sex = SexType.Female;
                 NeuesKind[k].SexSpecified = true;
                 DB.JahrGet(row, LC_FAK_KinderZulage[k], ref verbuch);
                 NeuesKind[k].FamilyIncome = Convert.ToDecimal(DB.JahrSumme(ref verbuch, Mon1, Mon2).ToString("0.00"));

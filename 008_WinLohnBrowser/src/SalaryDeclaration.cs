@@ -7,7 +7,6 @@ using System.Runtime.InteropServices;
 namespace WinLohnBrowser
 {
     using Brirelio.Elm.Transmitter;
-    using Brirelio.Elm.Viewgen;
     using System.ServiceModel;
     using static CTStruct;
 
@@ -114,7 +113,7 @@ namespace WinLohnBrowser
             Marshal.WriteInt32(recKey, 0, ll.target_key);
             Marshal.WriteInt16(recKey, 4, 0);
             // A return value of 0 means the record was found and copied into tempRecord.
-            if (ctreeAccess.ctree.WL_GetRecord(DB.EAUSdataHandle, 1, recKey, tempRecord)
+            if (ctree.WL_GetRecord(DB.EAUSdataHandle, 1, recKey, tempRecord)
                  == 0)
             {
                 eintrag = (CTStruct.EINAUSTRITTRECSTRU)Marshal.PtrToStructure(tempRecord, eintragstyp);

@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using System.Security.Cryptography;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
+using Brirelio.Elm.Transmitter;
 
 namespace WinLohnBrowser
 {

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
+using Brirelio.Elm.Transmitter;
 
 namespace WinLohnBrowser
 {

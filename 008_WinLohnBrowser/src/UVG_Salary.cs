@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Brirelio.Elm.Transmitter;
 
 namespace WinLohnBrowser
 {

@@ -1,4 +1,4 @@
-using Brirelio.Elm;
+using Brirelio.Elm.Transmitter;
 
 namespace WinLohnBrowser
 {

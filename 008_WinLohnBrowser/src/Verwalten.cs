@@ -7,9 +7,7 @@ namespace WinLohnBrowser
     using System.Drawing;
     using System.Windows.Forms;
 
-    using Declaration;
-    using PublicMessages;
-    using Common;
+    using Brirelio.Elm.Transmitter;
 
 
     /// <summary>

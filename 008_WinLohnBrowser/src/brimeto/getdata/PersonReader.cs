@@ -68,7 +68,7 @@ namespace WinLohnBrowser.brimeto.getdata
             person.Nachname = personRow["name"].ToString();
             person.Vorname = personRow["vorname"].ToString();
 
-            person.Geburtsdatum = db.GetDatefromInt(personRow["gebdat"].ToString());
+            person.Geburtsdatum = db.getDatefromInt(personRow["gebdat"].ToString());
             
             person.AhvNr = personRow["ahv_nr"].ToString();
 

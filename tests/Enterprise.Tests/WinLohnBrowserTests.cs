@@ -1,0 +1,90 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Brirelio.Elm.Transmitter;
+using WinLohnBrowser;
+using Xunit;
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// The ELM module of WinLohnBrowser (008) on the fixture tenant (data/winlohnbrowser/tenant.txt),
+    /// built by the WinLohnDB stand-in's mktenant.py into a fresh folder.
+    /// </summary>
+    public class WinLohnBrowserTests
+    {
+        internal static string MakeTenant()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "winlohn_" + Path.GetRandomFileName());
+            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+            var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "WinLohnDB", "mktenant.py") + "\" \""
+                + Path.GetFullPath(Path.Combine("data", "winlohnbrowser", "tenant.txt")) + "\" \"" + dir + "\"") { UseShellExecute = false };
+            using (var p = Process.Start(psi)) p.WaitForExit();
+            Assert.True(File.Exists(Path.Combine(dir, "pl_00001.dat")));
+            Program.m_MandantDir = dir;
+            Program.m_ProgramDataSageDataConfigLohn = dir;
+            return dir;
+        }
+
+        internal static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        internal static void Click(object o, string handler)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        }
+
+        // The main dialog on the tenant, with the year set to that of the fixture's postings.
+        internal static ELMFilter OpenDialog()
+        {
+            MakeTenant();
+            var dlg = new ELMFilter();
+            Field<NumericUpDown>(dlg, "numericUpDown_Jahr").Value = 2025;
+            return dlg;
+        }
+
+        [Fact]
+        public void DeclarationOfTheYearHasOneRowAndSalariesPerPerson()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Click(dlg, "button_Erstellen_Click");
+                DBclass db = Field<DBclass>(dlg, "DB");
+                var staff = db._SalaryRequest.SalaryDeclaration.Company.Staff.Where(p => p != null).ToArray();
+                Assert.Equal(3, staff.Length);
+                Assert.Equal(3, dlg.dataGridView_Erstellen.Rows.Count);
+
+                // AHV income of the year: 12 x 6000 + 6000, 10 x 4800 (entry 1.3.), 6 x 7000 (withdrawal 30.6.)
+                var ahv = staff.ToDictionary(p => p.Particulars.EmployeeNumber, p => p.AHVAVSSalaries.Sum(s => s.AHVAVSIncome));
+                Assert.Equal(78000m, ahv["101"]);
+                Assert.Equal(48000m, ahv["102"]);
+                Assert.Equal(42000m, ahv["103"]);
+
+                // The last of 103's two employments gives the dates; 102's entry is in the grid.
+                var peter = staff.Single(p => p.Particulars.EmployeeNumber == "103");
+                Assert.Equal(new DateTime(2010, 1, 1), peter.Work.EntryDate);
+                Assert.Equal(new DateTime(2025, 6, 30), peter.Work.WithdrawalDate);
+                var anna = dlg.dataGridView_Erstellen.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == "102");
+                Assert.Equal("01.03.2025", anna.Cells[6].Value);
+
+                // 103 has no insurance number: an error in its row, counted in the run.
+                var row = dlg.dataGridView_Erstellen.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == "103");
+                Assert.Equal(((int)DBclass.Severity.error).ToString(), row.Cells[1].Value);
+                Assert.Contains("10001", (string)row.Cells[8].Value);
+                Assert.True(db.SD.m_ChkError > 0);
+
+                // Working time falls back to the hours a week, salary fields come from the linked lists.
+                var hans = staff.Single(p => p.Particulars.EmployeeNumber == "101");
+                Assert.Equal("100", hans.Work.ActivityRate);
+                Assert.Equal(42.00m, hans.Work.WorkingTime.Item);
+                Assert.Equal("Zuerich", hans.Particulars.Address.City);
+                Assert.Equal("Seestrasse 10", hans.Particulars.Address.Street);
+            }
+        }
+    }
+}
