@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Security.AccessControl;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Security.Principal;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -52,40 +55,63 @@ namespace Brirelio.Elm.Transmitter
 			}
 		}
 
-		// Placeholder members for 008 until issue 7 (helper "elm") completes ElmUtils.
-
 		/// <summary>
-		/// A random suffix that makes a RequestID unique.
+		/// A random suffix that makes each RequestID unique.
 		/// </summary>
 		public static String GetRandomRequestID()
 		{
-			return Guid.NewGuid().ToString("N").Substring(0, 8);
-		}
-
-		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String file)
-		{
-			return InstallCertificate(storeName, storeLocation, new X509Certificate2(file));
-		}
-
-		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String file, String password, X509KeyStorageFlags flags)
-		{
-			return InstallCertificate(storeName, storeLocation, new X509Certificate2(file, password, flags));
-		}
-
-		private static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, X509Certificate2 cert)
-		{
-			X509Store store = new X509Store(storeName, storeLocation);
-			store.Open(OpenFlags.ReadWrite);
-			store.Add(cert);
-			store.Close();
-			return cert;
+			return Guid.NewGuid().ToString("N").Substring(0, 12);
 		}
 
 		/// <summary>
-		/// Grants an account read access to the certificate's private key: a Windows ACL, nothing to do on Mono.
+		/// Adds a certificate file (.crt/.cer) to the given store.
 		/// </summary>
-		public static void AddAccessToCertificate(X509Certificate2 cert, String account)
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String filename)
 		{
+			return AddToStore(storeName, storeLocation, new X509Certificate2(filename));
+		}
+
+		/// <summary>
+		/// Adds a certificate with its private key (.p12/.pfx) to the given store.
+		/// </summary>
+		public static X509Certificate2 InstallCertificate(StoreName storeName, StoreLocation storeLocation, String filename, String password, X509KeyStorageFlags keyStorageFlags)
+		{
+			return AddToStore(storeName, storeLocation, new X509Certificate2(filename, password, keyStorageFlags));
+		}
+
+		private static X509Certificate2 AddToStore(StoreName storeName, StoreLocation storeLocation, X509Certificate2 certificate)
+		{
+			X509Store store = new X509Store(storeName, storeLocation);
+			store.Open(OpenFlags.ReadWrite);
+			try
+			{
+				store.Add(certificate);
+			}
+			finally
+			{
+				store.Close();
+			}
+			return certificate;
+		}
+
+		/// <summary>
+		/// Lets the given account read the private key of the certificate (key container ACL). Keys without an ACL are left as they are.
+		/// </summary>
+		public static void AddAccessToCertificate(X509Certificate2 certificate, String account)
+		{
+			RSACryptoServiceProvider rsa = certificate.PrivateKey as RSACryptoServiceProvider;
+			if (rsa == null || rsa.CspKeyContainerInfo.CryptoKeySecurity == null)
+			{
+				return;
+			}
+
+			CspParameters cspParameters = new CspParameters(rsa.CspKeyContainerInfo.ProviderType, rsa.CspKeyContainerInfo.ProviderName, rsa.CspKeyContainerInfo.KeyContainerName);
+			cspParameters.Flags = CspProviderFlags.UseExistingKey | CspProviderFlags.UseMachineKeyStore;
+			cspParameters.CryptoKeySecurity = rsa.CspKeyContainerInfo.CryptoKeySecurity;
+			cspParameters.CryptoKeySecurity.AddAccessRule(new CryptoKeyAccessRule(new NTAccount(account), CryptoKeyRights.GenericRead, AccessControlType.Allow));
+			using (new RSACryptoServiceProvider(cspParameters))
+			{
+			}
 		}
 	}
 }
