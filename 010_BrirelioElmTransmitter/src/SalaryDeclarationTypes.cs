@@ -3352,6 +3352,7 @@ namespace Brirelio.Elm.Transmitter {
         
         private object itemField;
         
+        [System.Xml.Serialization.XmlElementAttribute("FAKCAFFamilyIncomeSupplementAmount", typeof(decimal), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("FAKCAFFamilyIncomeSupplementDetail", typeof(FAKCAFFamilyIncomeSupplementDetailType), Order=0)]
         [System.Xml.Serialization.XmlElementAttribute("None", typeof(EmptyType1), Order=0)]
         public object Item {
