@@ -3,7 +3,11 @@ namespace WinLohnBrowser
     using System;
     using System.Data;
     using System.Drawing;
+    using System.IO;
     using System.Windows.Forms;
+    using Brirelio.Elm.Transmitter;
+    using WinLohnBrowser.brimeto;
+    using WinLohnBrowser.brimeto.json.DataContracts;
 
     /// <summary>
     /// Main ELM dialog: the tab "Erstellen" builds the salary declaration of a year for the
@@ -45,6 +49,8 @@ namespace WinLohnBrowser
         private System.Windows.Forms.Button button_Erstellen;
         private System.Windows.Forms.Button button_Zertifikate;
         private System.Windows.Forms.Label label_Fehler;
+        private System.Windows.Forms.CheckBox checkBox_Online;
+        private System.Windows.Forms.CheckBox checkBox_TestServer;
 
         /// <summary>
         /// " pnr," list of the persons to declare; "" declares everybody.
@@ -113,14 +119,15 @@ namespace WinLohnBrowser
 
         /// <summary>
         /// Shows the state of the newest grid row (row 0) from its severity in column 1 and the
-        /// number of errors so far. The row is a clone of the one before it, so every state sets
-        /// its colour.
+        /// number of errors so far. The row is a clone of the one before it and shares its style,
+        /// so it gets a style of its own and every state sets its colour.
         /// </summary>
         public void UpdateGrid(int ChkError)
         {
             if (dataGridView_Erstellen.Rows.Count > 0)
             {
                 DataGridViewRow row = dataGridView_Erstellen.Rows[0];
+                row.DefaultCellStyle = new DataGridViewCellStyle(row.DefaultCellStyle);
                 int sev = 0;
                 int.TryParse(Convert.ToString(row.Cells[1].Value), out sev);
                 switch ((DBclass.Severity)sev)
@@ -231,6 +238,125 @@ namespace WinLohnBrowser
             DB.m_DoStop = true;
         }
 
+        /// <summary>
+        /// Saves the declaration (or the contract pre-check) as XML in the Request folder, where
+        /// the administration screen lists it for sending.
+        /// </summary>
+        private void button_Speichern_Click(object sender, EventArgs e)
+        {
+            if (DB._SalaryRequest == null) return;
+            DB.Transm.SetRequesResponseFileName("");
+            if (DB._ContractRequest != null && checkBox_Vorabgleich.Checked)
+                DB.Transm.SaveSynchronizeContract(DB.Transm.GetRequestFileName(), DB._ContractRequest);
+            else
+                DB.Transm.SaveSalaryDeclaration(DB.Transm.GetRequestFileName(), DB._SalaryRequest);
+            textBox_Infos.Text = "Gespeichert: " + DB.Transm.GetRequestFileName();
+            VW.init();
+        }
+
+        /// <summary>
+        /// Sends the declaration (or the contract pre-check), online or offline as checked.
+        /// </summary>
+        private void button_Senden_Click(object sender, EventArgs e)
+        {
+            if (DB._SalaryRequest == null) return;
+            SetTransmitterFromDialog();
+            DB.Transm.SetRequesResponseFileName("");
+            if (DB._ContractRequest != null && checkBox_Vorabgleich.Checked)
+            {
+                SynchronizeContractResponse Response = DB.Transm.UCase7_VorabgleichStammdatenSenden(DB._ContractRequest, null);
+                if (Response != null) textBox_Infos.Text = "JobKey: " + Response.JobKey;
+            }
+            else
+            {
+                DeclareSalaryResponse Response = DB.Transm.UCase1_LohnmeldungSenden(DB._SalaryRequest, null);
+                if (Response != null) textBox_Infos.Text = "JobKey: " + Response.JobKey;
+            }
+            VW.init();
+        }
+
+        private void button_Pdf_Click(object sender, EventArgs e)
+        {
+            if (DB._SalaryRequest == null) return;
+            SetTransmitterFromDialog();
+            DB.Transm.SetRequesResponseFileName("");
+            DB.Transm.LohnmeldungMakePdf(DB._SalaryRequest);
+        }
+
+        private void button_Ping_Click(object sender, EventArgs e)
+        {
+            SetTransmitterFromDialog();
+            DB.Transm.TestDatenübertragung(true);
+        }
+
+        private void button_Interop_Click(object sender, EventArgs e)
+        {
+            SetTransmitterFromDialog();
+            DB.Transm.TestInteroperabilitaet();
+        }
+
+        private void button_ZertTest_Click(object sender, EventArgs e)
+        {
+            DB.Transm.TestIsCertificatesInstalled();
+        }
+
+        private void button_ClientCert_Click(object sender, EventArgs e)
+        {
+            DB.Transm.ChooseClientCertificate(true);
+        }
+
+        private void button_ServiceCert_Click(object sender, EventArgs e)
+        {
+            DB.Transm.ChooseServiceCertificate(true);
+        }
+
+        /// <summary>
+        /// Online or offline operation, and the test or production environment with its URL and
+        /// certificates.
+        /// </summary>
+        private void SetTransmitterFromDialog()
+        {
+            DB.Transm._IsOnlineBetrieb = checkBox_Online.Checked;
+            if (DB.Transm._IsTestServerURL != checkBox_TestServer.Checked)
+            {
+                DB.Transm._IsTestServerURL = checkBox_TestServer.Checked;
+                DB.Transm.SetBrirelioURL();
+                DB.Transm.ReSetCertificates();
+            }
+        }
+
+        /// <summary>
+        /// Exports the employees as JSON into a file chosen; the log of a failed export goes to the
+        /// tenant folder.
+        /// </summary>
+        private void button_JsonExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog dlg = new SaveFileDialog();
+            dlg.Filter = "JSON (*.json)|*.json";
+            dlg.InitialDirectory = Program.m_MandantDir;
+            dlg.FileName = "Mitarbeiter.json";
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            bool ok = new ImportExportJsonData().ExportPersonen(new FileInfo(dlg.FileName), new DirectoryInfo(Program.m_MandantDir));
+            textBox_Infos.Text = (ok ? "Exportiert: " : "Export fehlgeschlagen: ") + dlg.FileName;
+        }
+
+        private void button_JsonImport_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dlg = new OpenFileDialog();
+            dlg.Filter = "JSON (*.json)|*.json";
+            dlg.InitialDirectory = Program.m_MandantDir;
+            if (dlg.ShowDialog(this) != DialogResult.OK) return;
+            ServiceBus serviceBus;
+            if (new ImportExportJsonData().ImportPersonen(new FileInfo(dlg.FileName), new DirectoryInfo(Program.m_MandantDir), out serviceBus))
+            {
+                textBox_Infos.Text = "Gelesen: " + serviceBus.Employees.Count + " Mitarbeiter";
+                foreach (Employee employee in serviceBus.Employees)
+                    textBox_Infos.AppendText(Environment.NewLine + employee.Id + " " + employee.RealPerson.LastName + " " + employee.RealPerson.Firstname);
+            }
+            else
+                textBox_Infos.Text = "Import fehlgeschlagen: " + dlg.FileName;
+        }
+
         private void button_Zertifikate_Click(object sender, EventArgs e)
         {
             using (InstallCertificates dlg = new InstallCertificates())
@@ -252,6 +378,17 @@ namespace WinLohnBrowser
             box.Checked = check;
             tabPage_Erstellen.Controls.Add(box);
             return box;
+        }
+
+        private Button NewButton(string text, int x, EventHandler click)
+        {
+            Button button = new Button();
+            button.Text = text;
+            button.Location = new Point(x, 138);
+            button.Size = new Size(86, 24);
+            button.Click += click;
+            tabPage_Erstellen.Controls.Add(button);
+            return button;
         }
 
         private TextBox NewTextBox(string label, int x, int y, int width)
@@ -361,10 +498,23 @@ namespace WinLohnBrowser
             this.tabPage_Erstellen.Controls.Add(this.button_Zertifikate);
 
             this.progressBar1 = new ProgressBar();
-            this.progressBar1.Location = new Point(8, 140);
+            this.checkBox_Online = NewCheckBox("Online", 8, 140, true);
+            this.checkBox_TestServer = NewCheckBox("Testserver", 118, 140, true);
+            NewButton("Speichern", 228, this.button_Speichern_Click);
+            NewButton("Senden", 318, this.button_Senden_Click);
+            NewButton("PDF", 408, this.button_Pdf_Click);
+            NewButton("Ping", 498, this.button_Ping_Click);
+            NewButton("Interop.", 588, this.button_Interop_Click);
+            NewButton("Zert.-Test", 678, this.button_ZertTest_Click);
+            NewButton("Client-Zert.", 768, this.button_ClientCert_Click);
+            NewButton("Service-Zert.", 858, this.button_ServiceCert_Click);
+            NewButton("JSON-Export", 948, this.button_JsonExport_Click);
+            NewButton("JSON-Import", 1038, this.button_JsonImport_Click);
+
+            this.progressBar1.Location = new Point(8, 168);
             this.progressBar1.Size = new Size(660, 16);
             this.label_Fehler = new Label();
-            this.label_Fehler.Location = new Point(680, 140);
+            this.label_Fehler.Location = new Point(680, 168);
             this.label_Fehler.Size = new Size(90, 18);
             this.label_Fehler.Text = "Fehler: 0";
             this.tabPage_Erstellen.Controls.Add(this.progressBar1);
@@ -374,8 +524,8 @@ namespace WinLohnBrowser
             // [4] selected, [5] name, [6] entry, [7] withdrawal, [8] messages
             this.dataGridView_Erstellen = new DataGridView();
             this.dataGridView_Erstellen.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.dataGridView_Erstellen.Location = new Point(8, 164);
-            this.dataGridView_Erstellen.Size = new Size(1145, 440);
+            this.dataGridView_Erstellen.Location = new Point(8, 190);
+            this.dataGridView_Erstellen.Size = new Size(1145, 414);
             this.dataGridView_Erstellen.AllowUserToAddRows = false;
             this.dataGridView_Erstellen.RowHeadersVisible = false;
             this.dataGridView_Erstellen.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;

@@ -471,6 +471,11 @@ namespace WinLohnBrowser
                 EndpointAddress = BrirelioURL[0];  // Prod server PIV
                 RefappsAddress  = RefAppURL[0];    // Prod server RefApps
             }
+
+            // The settings ServiceURL and TEST_ServiceURL of ELM_Transmitter.Config point the
+            // client at another distributor of that environment.
+            string ServiceURL = GetAppSetting(_IsTestServerURL ? "TEST_ServiceURL" : "ServiceURL");
+            if (!String.IsNullOrEmpty(ServiceURL)) EndpointAddress = ServiceURL;
         }
 
         #endregion

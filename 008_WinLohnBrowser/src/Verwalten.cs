@@ -185,8 +185,9 @@ namespace WinLohnBrowser
         private void button_Abrufen_Click(object sender, EventArgs e)
         {
             if (treeView_Verwalten.Nodes.Count < 1)
-            {
-            }
+                return;
+
+            DB.Admin.Resultat_Abhollen(treeView_Verwalten);
         }
         private void button_Abgleichen_Click(object sender, EventArgs e)
         {
@@ -481,6 +482,7 @@ namespace WinLohnBrowser
             this.button_DateiSenden.TabIndex = 19;
             this.button_DateiSenden.Text = "Senden";
             this.button_DateiSenden.UseVisualStyleBackColor = true;
+            this.button_DateiSenden.Click += new System.EventHandler(this.toolStripMenuItem_Senden_Click);
             // 
             // treeView_Verwalten
             // 

@@ -39,10 +39,30 @@ namespace Enterprise.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
+        // Captions of the message boxes and dialogs the program showed; a timer on the test thread
+        // closes each one as the user would (OK, or Cancel for a file dialog).
+        internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+        static Timer closer;
+
         // The main dialog on the tenant, with the year set to that of the fixture's postings.
         internal static ELMFilter OpenDialog()
         {
             MakeTenant();
+            Shown.Clear();
+            if (closer == null)
+            {
+                closer = new Timer { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal)
+                        {
+                            Shown.Add(f.Text);
+                            f.Close();
+                        }
+                };
+                closer.Start();
+            }
             var dlg = new ELMFilter();
             Field<NumericUpDown>(dlg, "numericUpDown_Jahr").Value = 2025;
             return dlg;
@@ -84,6 +104,27 @@ namespace Enterprise.Tests
                 Assert.Equal(42.00m, hans.Work.WorkingTime.Item);
                 Assert.Equal("Zuerich", hans.Particulars.Address.City);
                 Assert.Equal("Seestrasse 10", hans.Particulars.Address.Street);
+            }
+        }
+
+        [Fact]
+        public void SavedDeclarationIsListedAndReadsBack()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Click(dlg, "button_Erstellen_Click");
+                Click(dlg, "button_Speichern_Click");
+                string file = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single();
+                var request = ElmUtils.DeclareSalaryRequestFromFile(file);
+                var ahv = request.SalaryDeclaration.Company.Staff.Where(p => p != null).ToDictionary(p => p.Particulars.EmployeeNumber, p => p.AHVAVSSalaries.Sum(s => s.AHVAVSIncome));
+                Assert.Equal(78000m, ahv["101"]);
+                Assert.Equal(168000m, request.SalaryDeclaration.Company.SalaryTotals.AHVAVSTotals.Sum(t => ((AHVAVSTotalsConsumerType)t).TotalAHVAVSIncomes));
+                Assert.Equal("#AHV-AVS", request.Job.Addressees.AHVAVS[0].institutionIDRef);
+
+                // The administration screen lists the file with its addressee groups.
+                TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
+                Assert.Equal(1, tree.Nodes.Count);
+                Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
             }
         }
     }
