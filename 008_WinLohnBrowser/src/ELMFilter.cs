@@ -73,13 +73,16 @@ namespace WinLohnBrowser
             DB.Admin = new ELM_Administration();
             DB.Transm = new ELM_Transmitter();
             DB.Transm.Init(DB, this);
+            SetTransmitterFromDialog();
 
             foreach (DataRow dr in DB.frm_Vl2vr2.m_dt.Select("versicherung = 2"))
                 comboBox_BvgVertragNr.Items.Add(dr["police"].ToString());
             if (comboBox_BvgVertragNr.Items.Count > 0) comboBox_BvgVertragNr.SelectedIndex = 0;
 
-            // The administration screen moves its controls onto the tab.
+            // The administration screen moves its controls onto the tab; at the screen's own size,
+            // so that their anchors keep the places of its layout.
             VW = new Verwalten();
+            tabPage_Verwalten.Size = VW.Size;
             VW.load(tabPage_Verwalten.Controls, DB);
             VW.init();
         }
@@ -260,7 +263,6 @@ namespace WinLohnBrowser
         private void button_Senden_Click(object sender, EventArgs e)
         {
             if (DB._SalaryRequest == null) return;
-            SetTransmitterFromDialog();
             DB.Transm.SetRequesResponseFileName("");
             if (DB._ContractRequest != null && checkBox_Vorabgleich.Checked)
             {
@@ -278,20 +280,17 @@ namespace WinLohnBrowser
         private void button_Pdf_Click(object sender, EventArgs e)
         {
             if (DB._SalaryRequest == null) return;
-            SetTransmitterFromDialog();
             DB.Transm.SetRequesResponseFileName("");
             DB.Transm.LohnmeldungMakePdf(DB._SalaryRequest);
         }
 
         private void button_Ping_Click(object sender, EventArgs e)
         {
-            SetTransmitterFromDialog();
             DB.Transm.TestDatenübertragung(true);
         }
 
         private void button_Interop_Click(object sender, EventArgs e)
         {
-            SetTransmitterFromDialog();
             DB.Transm.TestInteroperabilitaet();
         }
 
@@ -308,6 +307,11 @@ namespace WinLohnBrowser
         private void button_ServiceCert_Click(object sender, EventArgs e)
         {
             DB.Transm.ChooseServiceCertificate(true);
+        }
+
+        private void checkBox_Transmitter_CheckedChanged(object sender, EventArgs e)
+        {
+            if (DB != null) SetTransmitterFromDialog();
         }
 
         /// <summary>
@@ -500,6 +504,8 @@ namespace WinLohnBrowser
             this.progressBar1 = new ProgressBar();
             this.checkBox_Online = NewCheckBox("Online", 8, 140, true);
             this.checkBox_TestServer = NewCheckBox("Testserver", 118, 140, true);
+            this.checkBox_Online.CheckedChanged += new EventHandler(this.checkBox_Transmitter_CheckedChanged);
+            this.checkBox_TestServer.CheckedChanged += new EventHandler(this.checkBox_Transmitter_CheckedChanged);
             NewButton("Speichern", 228, this.button_Speichern_Click);
             NewButton("Senden", 318, this.button_Senden_Click);
             NewButton("PDF", 408, this.button_Pdf_Click);
