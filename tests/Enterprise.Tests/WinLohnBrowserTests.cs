@@ -44,10 +44,12 @@ namespace Enterprise.Tests
         internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
         static Timer closer;
 
-        // The main dialog on the tenant, with the year set to that of the fixture's postings.
-        internal static ELMFilter OpenDialog()
+        // The main dialog on the tenant, with the year set to that of the fixture's postings;
+        // config lines go to the tenant's ELM_Transmitter.Config first.
+        internal static ELMFilter OpenDialog(params string[] config)
         {
-            MakeTenant();
+            string dir = MakeTenant();
+            File.WriteAllLines(Path.Combine(dir, "ELM_Transmitter.Config"), config);
             Shown.Clear();
             if (closer == null)
             {
@@ -125,6 +127,72 @@ namespace Enterprise.Tests
                 TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
                 Assert.Equal(1, tree.Nodes.Count);
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
+            }
+        }
+    }
+
+    /// <summary>
+    /// The ELM jobs of WinLohnBrowser against the stand-in distributor, with the test environment's
+    /// URL and certificates set in ELM_Transmitter.Config.
+    /// </summary>
+    public class WinLohnBrowserOnlineTests : IClassFixture<ElmDistributorFixture>
+    {
+        readonly ElmDistributorFixture fixture;
+
+        public WinLohnBrowserOnlineTests(ElmDistributorFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        ELMFilter Open()
+        {
+            var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint);
+            WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+            return dlg;
+        }
+
+        [Fact]
+        public void SentDeclarationGetsItsReceiptAndTheAhvResultInTheAdministration()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                string response = Path.Combine(Program.m_MandantDir, "Response");
+                string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Assert.True(File.Exists(Path.Combine(response, name + ".xml")));
+
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
+                Assert.False(string.IsNullOrEmpty(Convert.ToString(grid.Rows[0].Cells[12].Value)));   // JobKey
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_2") + ".xml")));
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#AHV-AVS");
+
+                // The Resultat abrufen button fetches the result of the selected institution.
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                WinLohnBrowserTests.Click(vw, "button_Abrufen_Click");
+                Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_3#AHV-AVS") + ".xml")));
+                tree.SelectedNode = tree.Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[7].Value).Contains("168,000.00"));
+            }
+        }
+
+        [Fact]
+        public void OfflineSendingWritesTheSignedAndTheEncryptedFile()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_Online").Checked = false;
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                var files = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Select(Path.GetFileName).ToArray();
+                Assert.Contains(files, f => f.EndsWith("_1.xml"));
+                Assert.Contains(files, f => f.EndsWith("_1EIV.xml"));
+                string eiv = File.ReadAllText(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*_1EIV.xml").Single());
+                Assert.Contains("EncryptedData", eiv);
+                Assert.DoesNotContain("Beispiel AG", eiv);
             }
         }
     }
