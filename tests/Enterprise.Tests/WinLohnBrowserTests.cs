@@ -129,6 +129,32 @@ namespace Enterprise.Tests
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
             }
         }
+
+        [Fact]
+        public void EmployeesExportAsJsonAndReadBack()
+        {
+            string dir = MakeTenant();
+            var file = new FileInfo(Path.Combine(dir, "employees.json"));
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ExportPersonen(file, new DirectoryInfo(dir)));
+            WinLohnBrowser.brimeto.json.DataContracts.ServiceBus bus;
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen(file, new DirectoryInfo(dir), out bus));
+            Assert.Equal(new[] { "101", "102", "103" }, bus.Employees.Select(e => e.Id));
+            var hans = bus.Employees[0];
+            Assert.Equal("Muster", hans.RealPerson.LastName);
+            Assert.Equal(new DateTime(1970, 3, 15), hans.RealPerson.BirthDate);
+            Assert.Equal(new DateTime(2015, 4, 1), hans.EntranceDate);
+            Assert.Equal(6000m, hans.Salary.MonthlyWage);
+            Assert.Equal("LI-123", hans.SalaryExtension.AHVNr);
+            Assert.Equal("Lena", hans.Children.Single().FullName);
+            Assert.Equal(8390, hans.BankAccount.BCNumber);
+            Assert.Equal("Buchhalter", hans.Function.Description);
+            Assert.Equal("Seestrasse 10", hans.VCard.Street);
+            // 103 left on 30.6.2025 after two employments: the last one is exported.
+            Assert.Equal(new DateTime(2025, 6, 30), bus.Employees[2].LeaveDate);
+
+            // A file that is no JSON of employees is refused.
+            Assert.False(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen("{\"Employees\":", new DirectoryInfo(dir), out bus));
+        }
     }
 
     /// <summary>
