@@ -46,6 +46,7 @@ namespace WinLohnBrowser
         private System.Windows.Forms.TextBox textBox_Bezeichnung;
         private System.Windows.Forms.TextBox textBox_Note;
         private System.Windows.Forms.TextBox textBox_MonitoringID;
+        private System.Windows.Forms.TextBox textBox_Operand;
         private System.Windows.Forms.Button button_Erstellen;
         private System.Windows.Forms.Button button_Zertifikate;
         private System.Windows.Forms.Label label_Fehler;
@@ -291,6 +292,7 @@ namespace WinLohnBrowser
 
         private void button_Interop_Click(object sender, EventArgs e)
         {
+            DB.Transm.UserInputSecondOperand = textBox_Operand.Text;
             DB.Transm.TestInteroperabilitaet();
         }
 
@@ -481,6 +483,8 @@ namespace WinLohnBrowser
             this.textBox_Bezeichnung = NewTextBox("Bezeichnung", 8, 86, 250);
             this.textBox_Note = NewTextBox("Bemerkung", 368, 86, 300);
             this.textBox_MonitoringID = NewTextBox("Monitoring-ID", 8, 112, 250);
+            this.textBox_Operand = NewTextBox("Interop.-Zahl", 860, 36, 80);
+            this.textBox_Operand.Text = "10.50";
 
             this.button_Erstellen = new Button();
             this.button_Erstellen.Text = "Erstellen";

@@ -221,5 +221,18 @@ namespace Enterprise.Tests
                 Assert.DoesNotContain("Beispiel AG", eiv);
             }
         }
+
+        [Fact]
+        public void PingAndInteroperabilityCheckSucceed()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Ping_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Interop_Click");
+                Assert.Equal(new[] { "Ping", "CheckInteroperability" }, WinLohnBrowserTests.Shown);
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Assert.True(db.Transm.TestDatenübertragung(false));
+            }
+        }
     }
 }
