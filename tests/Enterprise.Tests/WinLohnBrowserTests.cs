@@ -234,5 +234,40 @@ namespace Enterprise.Tests
                 Assert.True(db.Transm.TestDatenübertragung(false));
             }
         }
+
+        [Fact]
+        public void ContractPreCheckIsSentAndItsReceiptFetched()
+        {
+            using (var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint))
+            {
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_Vorabgleich").Checked = true;
+                WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", name.Replace("_1", "_2") + ".xml")));
+                DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#BVG-LPP6");
+            }
+        }
+
+        [Fact]
+        public void ReplacementDeclarationNamesTheSentOne()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                string declarationID = db.Admin.MainInfo.SalaryResponse.ResponseContext.DeclarationID;
+                Assert.False(string.IsNullOrEmpty(declarationID));
+                WinLohnBrowserTests.Click(vw, "button_Ersatzmeldung_Click");
+                Assert.Equal(declarationID, db._SalaryRequest.Substitution.PredecessorDeclarationIDWithAcceptedState);
+                Assert.Equal(3, db._SalaryRequest.SalaryDeclaration.Company.Staff.Count(p => p != null));
+                Assert.True(WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_AHV").Checked);
+            }
+        }
     }
 }
