@@ -10,12 +10,14 @@ namespace WinLohnBrowser
 {
     /// <summary>
     /// Makes the PDFs of a declaration through the Viewgen report generator
-    /// (Brirelio.Elm.Viewgen.exe -p PLUGIN -x FILE.xml, setting "Viewgen"); the only report of the
-    /// 2013-05-14 schema is the AHV proof of insurance. The PDF is opened when it is made.
+    /// (Brirelio.Elm.Viewgen.exe -p PLUGIN -x FILE.xml -o FOLDER, setting "Viewgen", else beside the
+    /// program): the AHV salary statement of a declaration file and the AHV proof of insurance of
+    /// a result file. The PDF is written beside the XML file, under its name.
     /// </summary>
     public class CreatePdfSalaries
     {
-        public const string AhvReport = "AhvProofOfInsuranceReport";
+        public const string AhvReport = "AhvReport";
+        public const string AhvProofOfInsuranceReport = "AhvProofOfInsuranceReport";
 
         /// <summary>
         /// One PDF per result file of the request.
@@ -26,7 +28,7 @@ namespace WinLohnBrowser
             foreach (ResultList result in Results)
             {
                 if (result.SalaryResultResponse != null && !string.IsNullOrEmpty(result.ResponseFile))
-                    RunViewgen(AhvReport, result.ResponseFile);
+                    RunViewgen(AhvProofOfInsuranceReport, result.ResponseFile);
             }
         }
 
@@ -51,7 +53,7 @@ namespace WinLohnBrowser
             // Under Mono the .exe runs through the mono command.
             bool mono = Type.GetType("Mono.Runtime") != null;
             ProcessStartInfo psi = new ProcessStartInfo(mono ? "mono" : viewgen,
-                (mono ? "\"" + viewgen + "\" " : "") + "-p " + plugin + " -x \"" + xmlFile + "\"");
+                (mono ? "\"" + viewgen + "\" " : "") + "-p " + plugin + " -x \"" + xmlFile + "\" -o \"" + Path.GetDirectoryName(xmlFile) + "\"");
             psi.UseShellExecute = false;
             psi.WorkingDirectory = Path.GetDirectoryName(xmlFile);
             using (Process p = Process.Start(psi))

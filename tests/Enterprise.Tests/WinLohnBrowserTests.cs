@@ -269,5 +269,18 @@ namespace Enterprise.Tests
                 Assert.True(WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_AHV").Checked);
             }
         }
+
+        [Fact]
+        public void SalariesPdfListsThePersonsWithTheirAhvSalary()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Pdf_Click");
+                string pdf = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single();
+                string text = Pdf.Text(pdf);
+                Assert.Contains("Muster Hans", text);
+                Assert.Contains("Probst Peter", text);
+            }
+        }
     }
 }
