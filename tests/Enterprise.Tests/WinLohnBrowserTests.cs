@@ -282,5 +282,22 @@ namespace Enterprise.Tests
                 Assert.Contains("Probst Peter", text);
             }
         }
+
+        [Fact]
+        public void SavedRequestIsSentWithTheAdministrationsSendButton()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Speichern_Click");
+                string file = Path.GetFileName(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                tree.SelectedNode = tree.Nodes[0];
+                Button senden = WinLohnBrowserTests.Field<Button>(vw, "button_DateiSenden");
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(senden, new object[] { EventArgs.Empty });
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", file)));
+                Assert.Contains("DeclareSalary", fixture.ServerLog.ToString());
+            }
+        }
     }
 }
