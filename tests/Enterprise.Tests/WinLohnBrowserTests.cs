@@ -299,5 +299,20 @@ namespace Enterprise.Tests
                 Assert.Contains("DeclareSalary", fixture.ServerLog.ToString());
             }
         }
+
+        [Fact]
+        public void CertificateFileOfTheConfigFolderIsInstalled()
+        {
+            using (var dlg = Open())
+            {
+                File.Copy(Path.Combine(fixture.Dir, "service.crt"), Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Distributor.crt"));
+                using (var install = new InstallCertificates())
+                {
+                    install.AutoInstallCertificates();
+                    Assert.Equal(fixture.ServiceThumbprint, install.Get_DistributorCert().Thumbprint);
+                }
+                Assert.Empty(WinLohnBrowserTests.Shown);
+            }
+        }
     }
 }
