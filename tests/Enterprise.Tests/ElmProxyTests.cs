@@ -68,7 +68,15 @@ namespace Enterprise.Tests
         }
     }
 
-    public class ElmProxyTests : IClassFixture<ElmDistributorFixture>
+    // One stand-in and one certificate store for every class that uses it: Mono keeps the store folder
+    // of the first fixture of the process.
+    [CollectionDefinition("ElmDistributor")]
+    public class ElmDistributorCollection : ICollectionFixture<ElmDistributorFixture>
+    {
+    }
+
+    [Collection("ElmDistributor")]
+    public class ElmProxyTests
     {
         const string Sdst = "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes";
         readonly ElmDistributorFixture fixture;

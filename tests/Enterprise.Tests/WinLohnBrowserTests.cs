@@ -161,7 +161,8 @@ namespace Enterprise.Tests
     /// The ELM jobs of WinLohnBrowser against the stand-in distributor, with the test environment's
     /// URL and certificates set in ELM_Transmitter.Config.
     /// </summary>
-    public class WinLohnBrowserOnlineTests : IClassFixture<ElmDistributorFixture>
+    [Collection("ElmDistributor")]
+    public class WinLohnBrowserOnlineTests
     {
         readonly ElmDistributorFixture fixture;
 
