@@ -287,18 +287,20 @@ namespace WinLohnBrowser
 
         private void button_Ping_Click(object sender, EventArgs e)
         {
+            DB.Transm.SetRequesResponseFileName("");
             DB.Transm.TestDatenübertragung(true);
         }
 
         private void button_Interop_Click(object sender, EventArgs e)
         {
             DB.Transm.UserInputSecondOperand = textBox_Operand.Text;
+            DB.Transm.SetRequesResponseFileName("");
             DB.Transm.TestInteroperabilitaet();
         }
 
         private void button_ZertTest_Click(object sender, EventArgs e)
         {
-            DB.Transm.TestIsCertificatesInstalled();
+            textBox_Infos.Text = "Zertifikate installiert: " + (DB.Transm.TestIsCertificatesInstalled() ? "ja" : "nein");
         }
 
         private void button_ClientCert_Click(object sender, EventArgs e)
