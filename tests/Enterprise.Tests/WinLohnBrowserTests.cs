@@ -278,7 +278,7 @@ namespace Enterprise.Tests
             {
                 WinLohnBrowserTests.Click(dlg, "button_Pdf_Click");
                 string pdf = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single();
-                string text = Pdf.Text(pdf);
+                string text = FopPdf.Text(pdf);
                 Assert.Contains("Muster Hans", text);
                 Assert.Contains("Probst Peter", text);
             }
