@@ -155,6 +155,30 @@ namespace Enterprise.Tests
             // A file that is no JSON of employees is refused.
             Assert.False(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen("{\"Employees\":", new DirectoryInfo(dir), out bus));
         }
+
+        [Fact]
+        public void TaxAtSourceOfTheMonthForTheCantonChecked()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Field<CheckBox>(dlg, "checkBox_QST").Checked = true;
+                Field<CheckedListBox>(dlg, "checkedListBox_Kanton").SetItemChecked(0, true);   // ZH
+                Click(dlg, "button_Erstellen_Click");
+                DBclass db = Field<DBclass>(dlg, "DB");
+                var totals = (TaxAtSourceTotalsType)db._SalaryRequest.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals.Single();
+                Assert.Equal("#KantonZH", totals.institutionIDRef);
+                Assert.Equal("2025-12", totals.TotalMonth.CurrentMonth);
+                Assert.Equal(480m, totals.TotalMonth.TotalTaxAtSource);
+                Assert.Equal(4800m, totals.TotalMonth.TotalTaxableEarning);
+                Assert.Equal(1u, db._SalaryRequest.SalaryDeclaration.Company.SalaryCounters.NumberOfTaxAtSourceSalaryTags);
+                Assert.Equal("#KantonZH", db._SalaryRequest.Job.Addressees.TaxAtSource.Single().institutionIDRef);
+                Assert.Equal(CantonAddressType.ZH, db._SalaryRequest.SalaryDeclaration.Company.Institutions.TaxAtSource.Single().CantonID);
+
+                Click(dlg, "button_Speichern_Click");
+                var saved = ElmUtils.DeclareSalaryRequestFromFile(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Assert.Equal(480m, ((TaxAtSourceTotalsType)saved.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals[0]).TotalMonth.TotalTaxAtSource);
+            }
+        }
     }
 
     /// <summary>
