@@ -125,7 +125,7 @@ namespace Enterprise.Tests
 
                 // The administration screen lists the file with its addressee groups.
                 TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
-                Assert.Equal(1, tree.Nodes.Count);
+                Assert.Single(tree.Nodes);
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
             }
         }
