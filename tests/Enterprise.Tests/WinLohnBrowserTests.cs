@@ -39,10 +39,32 @@ namespace Enterprise.Tests
             o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
         }
 
-        // The main dialog on the tenant, with the year set to that of the fixture's postings.
-        internal static ELMFilter OpenDialog()
+        // Captions of the message boxes and dialogs the program showed; a timer on the test thread
+        // closes each one as the user would (OK, or Cancel for a file dialog).
+        internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
+        static Timer closer;
+
+        // The main dialog on the tenant, with the year set to that of the fixture's postings;
+        // config lines go to the tenant's ELM_Transmitter.Config first.
+        internal static ELMFilter OpenDialog(params string[] config)
         {
-            MakeTenant();
+            string dir = MakeTenant();
+            File.WriteAllLines(Path.Combine(dir, "ELM_Transmitter.Config"), config);
+            Shown.Clear();
+            if (closer == null)
+            {
+                closer = new Timer { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.Modal)
+                        {
+                            Shown.Add(f.Text);
+                            f.Close();
+                        }
+                };
+                closer.Start();
+            }
             var dlg = new ELMFilter();
             Field<NumericUpDown>(dlg, "numericUpDown_Jahr").Value = 2025;
             return dlg;
@@ -84,6 +106,237 @@ namespace Enterprise.Tests
                 Assert.Equal(42.00m, hans.Work.WorkingTime.Item);
                 Assert.Equal("Zuerich", hans.Particulars.Address.City);
                 Assert.Equal("Seestrasse 10", hans.Particulars.Address.Street);
+            }
+        }
+
+        [Fact]
+        public void SavedDeclarationIsListedAndReadsBack()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Click(dlg, "button_Erstellen_Click");
+                Click(dlg, "button_Speichern_Click");
+                string file = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single();
+                var request = ElmUtils.DeclareSalaryRequestFromFile(file);
+                var ahv = request.SalaryDeclaration.Company.Staff.Where(p => p != null).ToDictionary(p => p.Particulars.EmployeeNumber, p => p.AHVAVSSalaries.Sum(s => s.AHVAVSIncome));
+                Assert.Equal(78000m, ahv["101"]);
+                Assert.Equal(168000m, request.SalaryDeclaration.Company.SalaryTotals.AHVAVSTotals.Sum(t => ((AHVAVSTotalsConsumerType)t).TotalAHVAVSIncomes));
+                Assert.Equal("#AHV-AVS", request.Job.Addressees.AHVAVS[0].institutionIDRef);
+
+                // The administration screen lists the file with its addressee groups.
+                TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
+                Assert.Single(tree.Nodes);
+                Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
+            }
+        }
+
+        [Fact]
+        public void EmployeesExportAsJsonAndReadBack()
+        {
+            string dir = MakeTenant();
+            var file = new FileInfo(Path.Combine(dir, "employees.json"));
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ExportPersonen(file, new DirectoryInfo(dir)));
+            WinLohnBrowser.brimeto.json.DataContracts.ServiceBus bus;
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen(file, new DirectoryInfo(dir), out bus));
+            Assert.Equal(new[] { "101", "102", "103" }, bus.Employees.Select(e => e.Id));
+            var hans = bus.Employees[0];
+            Assert.Equal("Muster", hans.RealPerson.LastName);
+            Assert.Equal(new DateTime(1970, 3, 15), hans.RealPerson.BirthDate);
+            Assert.Equal(new DateTime(2015, 4, 1), hans.EntranceDate);
+            Assert.Equal(6000m, hans.Salary.MonthlyWage);
+            Assert.Equal("LI-123", hans.SalaryExtension.AHVNr);
+            Assert.Equal("Lena", hans.Children.Single().FullName);
+            Assert.Equal(8390, hans.BankAccount.BCNumber);
+            Assert.Equal("Buchhalter", hans.Function.Description);
+            Assert.Equal("Seestrasse 10", hans.VCard.Street);
+            // 103 left on 30.6.2025 after two employments: the last one is exported.
+            Assert.Equal(new DateTime(2025, 6, 30), bus.Employees[2].LeaveDate);
+
+            // A file that is no JSON of employees is refused.
+            Assert.False(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen("{\"Employees\":", new DirectoryInfo(dir), out bus));
+        }
+
+        [Fact]
+        public void TaxAtSourceOfTheMonthForTheCantonChecked()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Field<CheckBox>(dlg, "checkBox_QST").Checked = true;
+                Field<CheckedListBox>(dlg, "checkedListBox_Kanton").SetItemChecked(0, true);   // ZH
+                Click(dlg, "button_Erstellen_Click");
+                DBclass db = Field<DBclass>(dlg, "DB");
+                var totals = (TaxAtSourceTotalsType)db._SalaryRequest.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals.Single();
+                Assert.Equal("#KantonZH", totals.institutionIDRef);
+                Assert.Equal("2025-12", totals.TotalMonth.CurrentMonth);
+                Assert.Equal(480m, totals.TotalMonth.TotalTaxAtSource);
+                Assert.Equal(4800m, totals.TotalMonth.TotalTaxableEarning);
+                Assert.Equal(1u, db._SalaryRequest.SalaryDeclaration.Company.SalaryCounters.NumberOfTaxAtSourceSalaryTags);
+                Assert.Equal("#KantonZH", db._SalaryRequest.Job.Addressees.TaxAtSource.Single().institutionIDRef);
+                Assert.Equal(CantonAddressType.ZH, db._SalaryRequest.SalaryDeclaration.Company.Institutions.TaxAtSource.Single().CantonID);
+
+                Click(dlg, "button_Speichern_Click");
+                var saved = ElmUtils.DeclareSalaryRequestFromFile(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Assert.Equal(480m, ((TaxAtSourceTotalsType)saved.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals[0]).TotalMonth.TotalTaxAtSource);
+            }
+        }
+    }
+
+    /// <summary>
+    /// The ELM jobs of WinLohnBrowser against the stand-in distributor, with the test environment's
+    /// URL and certificates set in ELM_Transmitter.Config.
+    /// </summary>
+    [Collection("ElmDistributor")]
+    public class WinLohnBrowserOnlineTests
+    {
+        readonly ElmDistributorFixture fixture;
+
+        public WinLohnBrowserOnlineTests(ElmDistributorFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        ELMFilter Open()
+        {
+            var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint);
+            WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+            return dlg;
+        }
+
+        [Fact]
+        public void SentDeclarationGetsItsReceiptAndTheAhvResultInTheAdministration()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                string response = Path.Combine(Program.m_MandantDir, "Response");
+                string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Assert.True(File.Exists(Path.Combine(response, name + ".xml")));
+
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
+                Assert.False(string.IsNullOrEmpty(Convert.ToString(grid.Rows[0].Cells[12].Value)));   // JobKey
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_2") + ".xml")));
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#AHV-AVS");
+
+                // The Resultat abrufen button fetches the result of the selected institution.
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                WinLohnBrowserTests.Click(vw, "button_Abrufen_Click");
+                Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_3#AHV-AVS") + ".xml")));
+                tree.SelectedNode = tree.Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[7].Value).Contains("168,000.00"));
+            }
+        }
+
+        [Fact]
+        public void OfflineSendingWritesTheSignedAndTheEncryptedFile()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_Online").Checked = false;
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                var files = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Select(Path.GetFileName).ToArray();
+                Assert.Contains(files, f => f.EndsWith("_1.xml"));
+                Assert.Contains(files, f => f.EndsWith("_1EIV.xml"));
+                string eiv = File.ReadAllText(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*_1EIV.xml").Single());
+                Assert.Contains("EncryptedData", eiv);
+                Assert.DoesNotContain("Beispiel AG", eiv);
+            }
+        }
+
+        [Fact]
+        public void PingAndInteroperabilityCheckSucceed()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Ping_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Interop_Click");
+                Assert.Equal(new[] { "Ping", "CheckInteroperability" }, WinLohnBrowserTests.Shown);
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Assert.True(db.Transm.TestDatenübertragung(false));
+            }
+        }
+
+        [Fact]
+        public void ContractPreCheckIsSentAndItsReceiptFetched()
+        {
+            using (var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint))
+            {
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_Vorabgleich").Checked = true;
+                WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", name.Replace("_1", "_2") + ".xml")));
+                DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#BVG-LPP6");
+            }
+        }
+
+        [Fact]
+        public void ReplacementDeclarationNamesTheSentOne()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                string declarationID = db.Admin.MainInfo.SalaryResponse.ResponseContext.DeclarationID;
+                Assert.False(string.IsNullOrEmpty(declarationID));
+                WinLohnBrowserTests.Click(vw, "button_Ersatzmeldung_Click");
+                Assert.Equal(declarationID, db._SalaryRequest.Substitution.PredecessorDeclarationIDWithAcceptedState);
+                Assert.Equal(3, db._SalaryRequest.SalaryDeclaration.Company.Staff.Count(p => p != null));
+                Assert.True(WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_AHV").Checked);
+            }
+        }
+
+        [Fact]
+        public void SalariesPdfListsThePersonsWithTheirAhvSalary()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Pdf_Click");
+                string pdf = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single();
+                string text = FopPdf.Text(pdf);
+                Assert.Contains("Muster Hans", text);
+                Assert.Contains("Probst Peter", text);
+            }
+        }
+
+        [Fact]
+        public void SavedRequestIsSentWithTheAdministrationsSendButton()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Speichern_Click");
+                string file = Path.GetFileName(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                tree.SelectedNode = tree.Nodes[0];
+                Button senden = WinLohnBrowserTests.Field<Button>(vw, "button_DateiSenden");
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(senden, new object[] { EventArgs.Empty });
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", file)));
+                Assert.Contains("DeclareSalary", fixture.ServerLog.ToString());
+            }
+        }
+
+        [Fact]
+        public void CertificateFileOfTheConfigFolderIsInstalled()
+        {
+            using (var dlg = Open())
+            {
+                File.Copy(Path.Combine(fixture.Dir, "service.crt"), Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Distributor.crt"));
+                using (var install = new InstallCertificates())
+                {
+                    install.AutoInstallCertificates();
+                    Assert.Equal(fixture.ServiceThumbprint, install.Get_DistributorCert().Thumbprint);
+                }
+                Assert.Empty(WinLohnBrowserTests.Shown);
             }
         }
     }
