@@ -1096,10 +1096,9 @@ namespace WinLohnBrowser
                     }
                     else MessageBox.Show(I13yErrorString.ToString(),"CheckInteroperability Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                    // TimeSpan.Minutes is only the minute component of the span, not the total. A
-                    // span of 1 h 5 min yields 5, and 2 h 0 min yields 0. The sign shows which
-                    // clock is ahead, which is why Math.Abs is applied before the 30-minute check.
-                    int offset = Response.SystemDateTime.Subtract(DateTime.Now).Minutes;
+                    // The whole span in minutes. The sign shows which clock is ahead, which is why
+                    // Math.Abs is applied before the 30-minute check.
+                    int offset = (int)Response.SystemDateTime.Subtract(DateTime.Now).TotalMinutes;
                     if (Math.Abs(offset) > 30) // one can adjust the threshold here, but 30 minutes seems reasonable
                         MessageBox.Show(String.Format("Please check your system time. We've measured a time difference of {0} minutes.", offset), "Time Difference Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }

@@ -118,8 +118,9 @@ namespace Brirelio.Elm.Transmitter
 			}
 			using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider(cspParameters))
 			{
-				rsa.PersistKeyInCsp = true;
+				// Mono saves the container's key when PersistKeyInCsp is set, so the key is imported first.
 				rsa.ImportParameters(((RSA)certificate.PrivateKey).ExportParameters(true));
+				rsa.PersistKeyInCsp = true;
 			}
 		}
 
