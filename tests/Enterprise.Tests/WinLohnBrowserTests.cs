@@ -129,6 +129,32 @@ namespace Enterprise.Tests
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
             }
         }
+
+        [Fact]
+        public void EmployeesExportAsJsonAndReadBack()
+        {
+            string dir = MakeTenant();
+            var file = new FileInfo(Path.Combine(dir, "employees.json"));
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ExportPersonen(file, new DirectoryInfo(dir)));
+            WinLohnBrowser.brimeto.json.DataContracts.ServiceBus bus;
+            Assert.True(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen(file, new DirectoryInfo(dir), out bus));
+            Assert.Equal(new[] { "101", "102", "103" }, bus.Employees.Select(e => e.Id));
+            var hans = bus.Employees[0];
+            Assert.Equal("Muster", hans.RealPerson.LastName);
+            Assert.Equal(new DateTime(1970, 3, 15), hans.RealPerson.BirthDate);
+            Assert.Equal(new DateTime(2015, 4, 1), hans.EntranceDate);
+            Assert.Equal(6000m, hans.Salary.MonthlyWage);
+            Assert.Equal("LI-123", hans.SalaryExtension.AHVNr);
+            Assert.Equal("Lena", hans.Children.Single().FullName);
+            Assert.Equal(8390, hans.BankAccount.BCNumber);
+            Assert.Equal("Buchhalter", hans.Function.Description);
+            Assert.Equal("Seestrasse 10", hans.VCard.Street);
+            // 103 left on 30.6.2025 after two employments: the last one is exported.
+            Assert.Equal(new DateTime(2025, 6, 30), bus.Employees[2].LeaveDate);
+
+            // A file that is no JSON of employees is refused.
+            Assert.False(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen("{\"Employees\":", new DirectoryInfo(dir), out bus));
+        }
     }
 
     /// <summary>
@@ -193,6 +219,99 @@ namespace Enterprise.Tests
                 string eiv = File.ReadAllText(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*_1EIV.xml").Single());
                 Assert.Contains("EncryptedData", eiv);
                 Assert.DoesNotContain("Beispiel AG", eiv);
+            }
+        }
+
+        [Fact]
+        public void PingAndInteroperabilityCheckSucceed()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Ping_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Interop_Click");
+                Assert.Equal(new[] { "Ping", "CheckInteroperability" }, WinLohnBrowserTests.Shown);
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Assert.True(db.Transm.TestDatenübertragung(false));
+            }
+        }
+
+        [Fact]
+        public void ContractPreCheckIsSentAndItsReceiptFetched()
+        {
+            using (var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint))
+            {
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_Vorabgleich").Checked = true;
+                WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", name.Replace("_1", "_2") + ".xml")));
+                DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#BVG-LPP6");
+            }
+        }
+
+        [Fact]
+        public void ReplacementDeclarationNamesTheSentOne()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                string declarationID = db.Admin.MainInfo.SalaryResponse.ResponseContext.DeclarationID;
+                Assert.False(string.IsNullOrEmpty(declarationID));
+                WinLohnBrowserTests.Click(vw, "button_Ersatzmeldung_Click");
+                Assert.Equal(declarationID, db._SalaryRequest.Substitution.PredecessorDeclarationIDWithAcceptedState);
+                Assert.Equal(3, db._SalaryRequest.SalaryDeclaration.Company.Staff.Count(p => p != null));
+                Assert.True(WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_AHV").Checked);
+            }
+        }
+
+        [Fact]
+        public void SalariesPdfListsThePersonsWithTheirAhvSalary()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Pdf_Click");
+                string pdf = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single();
+                string text = Pdf.Text(pdf);
+                Assert.Contains("Muster Hans", text);
+                Assert.Contains("Probst Peter", text);
+            }
+        }
+
+        [Fact]
+        public void SavedRequestIsSentWithTheAdministrationsSendButton()
+        {
+            using (var dlg = Open())
+            {
+                WinLohnBrowserTests.Click(dlg, "button_Speichern_Click");
+                string file = Path.GetFileName(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                tree.SelectedNode = tree.Nodes[0];
+                Button senden = WinLohnBrowserTests.Field<Button>(vw, "button_DateiSenden");
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(senden, new object[] { EventArgs.Empty });
+                Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", file)));
+                Assert.Contains("DeclareSalary", fixture.ServerLog.ToString());
+            }
+        }
+
+        [Fact]
+        public void CertificateFileOfTheConfigFolderIsInstalled()
+        {
+            using (var dlg = Open())
+            {
+                File.Copy(Path.Combine(fixture.Dir, "service.crt"), Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Distributor.crt"));
+                using (var install = new InstallCertificates())
+                {
+                    install.AutoInstallCertificates();
+                    Assert.Equal(fixture.ServiceThumbprint, install.Get_DistributorCert().Thumbprint);
+                }
+                Assert.Empty(WinLohnBrowserTests.Shown);
             }
         }
     }
