@@ -287,11 +287,13 @@ namespace WinLohnBrowser
 
         private void button_Ping_Click(object sender, EventArgs e)
         {
+            DB.Transm.SetRequesResponseFileName("");
             DB.Transm.TestDatenübertragung(true);
         }
 
         private void button_Interop_Click(object sender, EventArgs e)
         {
+            DB.Transm.SetRequesResponseFileName("");
             DB.Transm.UserInputSecondOperand = textBox_Operand.Text;
             DB.Transm.TestInteroperabilitaet();
         }
