@@ -81,6 +81,11 @@ namespace Brirelio.Elm.Transmitter
 
 		private static X509Certificate2 AddToStore(StoreName storeName, StoreLocation storeLocation, X509Certificate2 certificate)
 		{
+			// The key goes first: the store may read the new certificate (and look for its key) as it adds it.
+			if (certificate.HasPrivateKey && Type.GetType("Mono.Runtime") != null)
+			{
+				PersistMonoStoreKey(certificate, storeLocation);
+			}
 			X509Store store = new X509Store(storeName, storeLocation);
 			store.Open(OpenFlags.ReadWrite);
 			try
@@ -90,10 +95,6 @@ namespace Brirelio.Elm.Transmitter
 			finally
 			{
 				store.Close();
-			}
-			if (certificate.HasPrivateKey && Type.GetType("Mono.Runtime") != null)
-			{
-				PersistMonoStoreKey(certificate, storeLocation);
 			}
 			return certificate;
 		}

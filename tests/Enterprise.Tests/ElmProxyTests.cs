@@ -19,6 +19,8 @@ namespace Enterprise.Tests
     public class ElmDistributorFixture : IDisposable
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "elm_" + Path.GetRandomFileName());
+        // Mono keeps the store folder of its first use for the whole process: every fixture uses this one.
+        public static readonly string Home = Path.Combine(Path.GetTempPath(), "elm_home_" + Path.GetRandomFileName());
         public readonly DistributorServer Server;
         public readonly StringWriter ServerLog = new StringWriter();
         public readonly string ClientThumbprint, ServiceThumbprint;
@@ -26,11 +28,12 @@ namespace Enterprise.Tests
 
         public ElmDistributorFixture()
         {
-            Directory.CreateDirectory(Path.Combine(Dir, "home"));
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "home"));
+            Directory.CreateDirectory(Dir);
+            Directory.CreateDirectory(Home);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Home);
             ClientThumbprint = MakeCertificate("client");
             ServiceThumbprint = MakeCertificate("service");
-            Run("certmgr", "-add -c -p test My client.p12");
+            ElmUtils.InstallCertificate(StoreName.My, StoreLocation.CurrentUser, Path.Combine(Dir, "client.p12"), "test", X509KeyStorageFlags.UserKeySet | X509KeyStorageFlags.PersistKeySet);
             ElmUtils.InstallCertificate(StoreName.TrustedPeople, StoreLocation.CurrentUser, Path.Combine(Dir, "service.crt"));
 
             var free = new TcpListener(IPAddress.Loopback, 0);
@@ -52,7 +55,7 @@ namespace Enterprise.Tests
         void Run(string program, string arguments)
         {
             var start = new ProcessStartInfo(program, arguments) { WorkingDirectory = Dir, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            start.EnvironmentVariables["XDG_CONFIG_HOME"] = Path.Combine(Dir, "home");
+            start.EnvironmentVariables["XDG_CONFIG_HOME"] = Home;
             using (var process = Process.Start(start))
             {
                 string output = process.StandardOutput.ReadToEnd() + process.StandardError.ReadToEnd();

@@ -38,6 +38,8 @@ namespace ElmDistributor
 
 		public TextWriter Log { get; set; }
 		public String Url { get; private set; }
+		/// <summary>How far the clock this server answers with (Ping, CheckInteroperability) is ahead of the machine's.</summary>
+		public TimeSpan ClockOffset { get; set; }
 
 		class Issued
 		{
@@ -207,12 +209,12 @@ namespace ElmDistributor
 			{
 				case "Ping":
 					Read<PingRequest>(operation);
-					return new PingResponse(DateTime.Now);
+					return new PingResponse(DateTime.Now + ClockOffset);
 				case "CheckInteroperability":
 					CheckInteroperabilityRequest check = Read<CheckInteroperabilityRequest>(operation);
 					return new CheckInteroperabilityResponse(check.UmlautString == UmlautString, check.FirstOperand == FirstOperand,
 						check.UmlautString == null ? null : check.UmlautString.ToLower(),
-						check.FirstOperand + check.SecondOperand, check.FirstOperand - check.SecondOperand, DateTime.Now);
+						check.FirstOperand + check.SecondOperand, check.FirstOperand - check.SecondOperand, DateTime.Now + ClockOffset);
 				case "DeclareSalary":
 					DeclareSalaryRequest declare = Read<DeclareSalaryRequest>(operation);
 					return new DeclareSalaryResponse(Context(declare.RequestContext), Declare(declare));
