@@ -125,7 +125,7 @@ namespace Enterprise.Tests
 
                 // The administration screen lists the file with its addressee groups.
                 TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
-                Assert.Equal(1, tree.Nodes.Count);
+                Assert.Single(tree.Nodes);
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
             }
         }
@@ -155,13 +155,38 @@ namespace Enterprise.Tests
             // A file that is no JSON of employees is refused.
             Assert.False(new WinLohnBrowser.brimeto.ImportExportJsonData().ImportPersonen("{\"Employees\":", new DirectoryInfo(dir), out bus));
         }
+
+        [Fact]
+        public void TaxAtSourceOfTheMonthForTheCantonChecked()
+        {
+            using (var dlg = OpenDialog())
+            {
+                Field<CheckBox>(dlg, "checkBox_QST").Checked = true;
+                Field<CheckedListBox>(dlg, "checkedListBox_Kanton").SetItemChecked(0, true);   // ZH
+                Click(dlg, "button_Erstellen_Click");
+                DBclass db = Field<DBclass>(dlg, "DB");
+                var totals = (TaxAtSourceTotalsType)db._SalaryRequest.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals.Single();
+                Assert.Equal("#KantonZH", totals.institutionIDRef);
+                Assert.Equal("2025-12", totals.TotalMonth.CurrentMonth);
+                Assert.Equal(480m, totals.TotalMonth.TotalTaxAtSource);
+                Assert.Equal(4800m, totals.TotalMonth.TotalTaxableEarning);
+                Assert.Equal(1u, db._SalaryRequest.SalaryDeclaration.Company.SalaryCounters.NumberOfTaxAtSourceSalaryTags);
+                Assert.Equal("#KantonZH", db._SalaryRequest.Job.Addressees.TaxAtSource.Single().institutionIDRef);
+                Assert.Equal(CantonAddressType.ZH, db._SalaryRequest.SalaryDeclaration.Company.Institutions.TaxAtSource.Single().CantonID);
+
+                Click(dlg, "button_Speichern_Click");
+                var saved = ElmUtils.DeclareSalaryRequestFromFile(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
+                Assert.Equal(480m, ((TaxAtSourceTotalsType)saved.SalaryDeclaration.Company.SalaryTotals.TaxAtSourceTotals[0]).TotalMonth.TotalTaxAtSource);
+            }
+        }
     }
 
     /// <summary>
     /// The ELM jobs of WinLohnBrowser against the stand-in distributor, with the test environment's
     /// URL and certificates set in ELM_Transmitter.Config.
     /// </summary>
-    public class WinLohnBrowserOnlineTests : IClassFixture<ElmDistributorFixture>
+    [Collection("ElmDistributor")]
+    public class WinLohnBrowserOnlineTests
     {
         readonly ElmDistributorFixture fixture;
 
@@ -277,7 +302,7 @@ namespace Enterprise.Tests
             {
                 WinLohnBrowserTests.Click(dlg, "button_Pdf_Click");
                 string pdf = Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single();
-                string text = Pdf.Text(pdf);
+                string text = FopPdf.Text(pdf);
                 Assert.Contains("Muster Hans", text);
                 Assert.Contains("Probst Peter", text);
             }
