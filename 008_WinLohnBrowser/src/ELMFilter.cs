@@ -293,7 +293,6 @@ namespace WinLohnBrowser
 
         private void button_Interop_Click(object sender, EventArgs e)
         {
-            DB.Transm.SetRequesResponseFileName("");
             DB.Transm.UserInputSecondOperand = textBox_Operand.Text;
             DB.Transm.SetRequesResponseFileName("");
             DB.Transm.TestInteroperabilitaet();

@@ -14,8 +14,8 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    // Test certificates made with openssl, the client one put into Mono's store with certmgr (which keeps its key),
-    // all in a test config folder; the stand-in distributor runs on a free loopback port.
+    // Test certificates made with openssl, the client one put into the store with its key by ElmUtils (in this process,
+    // where the tests look), all in a test config folder; the stand-in distributor runs on a free loopback port.
     public class ElmDistributorFixture : IDisposable
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "elm_" + Path.GetRandomFileName());

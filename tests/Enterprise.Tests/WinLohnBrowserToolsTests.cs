@@ -180,7 +180,7 @@ namespace Enterprise.Tests
                 tree.SelectedNode = tree.Nodes[0].Nodes["Lohnausweis"].Nodes[0];
                 Assert.True(WinLohnBrowserTests.Field<Button>(vw, "button_PdfDateiErstellen").Enabled);
                 WinLohnBrowserTests.Click(vw, "button_PdfDateiErstellen_Click");
-                string text = Pdf.Text(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single());
+                string text = FopPdf.Text(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*.pdf").Single());
                 Assert.Contains("756.1234.5678.97", text);
                 Assert.Contains("Muster Hans", text);
             }
