@@ -105,12 +105,12 @@ namespace Enterprise.Tests
             using (var dlg = Open(fixture.Server.Url))
             {
                 fixture.CopyFilesTo(Program.m_ProgramDataSageDataConfigLohn);
+                // the form's file names are static, made from the config folder when the program first uses it
+                typeof(InstallCertificates).TypeInitializer.Invoke(null, null);
                 using (var install = new InstallCertificates())
                 {
-                    // the files chosen with the "..." buttons; the client file's name selects its password
-                    WinLohnBrowserTests.Field<TextBox>(install, "textBox_StammZertifikat").Text = Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Distributor.crt");
-                    WinLohnBrowserTests.Field<TextBox>(install, "textBox_PersonalZertifikat").Text = Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Example Payroll-brirelioCA.crt");
-                    WinLohnBrowserTests.Field<TextBox>(install, "textBox_ClientFileZertifikat").Text = Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Example Payroll.p12");
+                    // the files found in the config folder; the client file's name selects its password
+                    Assert.EndsWith("Example Payroll.p12", WinLohnBrowserTests.Field<TextBox>(install, "textBox_ClientFileZertifikat").Text);
                     WinLohnBrowserTests.Click(install, "button_ZertifikatInstallieren_Click");
                     Assert.Equal(new[] { "Certificate Installation" }, WinLohnBrowserTests.Shown);
                     Assert.Equal(fixture.DistributorThumbprint, install.Get_DistributorCert().Thumbprint);
