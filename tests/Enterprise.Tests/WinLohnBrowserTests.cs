@@ -331,6 +331,8 @@ namespace Enterprise.Tests
             using (var dlg = Open())
             {
                 File.Copy(Path.Combine(fixture.Dir, "service.crt"), Path.Combine(Program.m_ProgramDataSageDataConfigLohn, "Distributor.crt"));
+                // The form's file paths are static, taken once per process from the config folder of that moment.
+                typeof(InstallCertificates).TypeInitializer.Invoke(null, null);
                 using (var install = new InstallCertificates())
                 {
                     install.AutoInstallCertificates();
