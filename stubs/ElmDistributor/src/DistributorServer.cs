@@ -138,6 +138,8 @@ namespace ElmDistributor
 			byte[] bytes = Encoding.UTF8.GetBytes(response.OuterXml);
 			context.Response.StatusCode = status;
 			context.Response.ContentType = "text/xml; charset=utf-8";
+			// One connection a call: Mono's listener now and then left a second request on a kept connection unanswered.
+			context.Response.KeepAlive = false;
 			context.Response.ContentLength64 = bytes.Length;
 			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
 			context.Response.Close();
