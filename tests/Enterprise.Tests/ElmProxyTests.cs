@@ -1,9 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.Xml;
@@ -47,9 +49,21 @@ namespace Enterprise.Tests
 
         string MakeCertificate(string name)
         {
-            Run("openssl", $"req -x509 -newkey rsa:2048 -nodes -keyout {name}.key -out {name}.crt -subj /C=CH/O=Test/CN={name} -days 2");
-            Run("openssl", $"pkcs12 -export -in {name}.crt -inkey {name}.key -out {name}.p12 -passout pass:test -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
+            do
+            {
+                Run("openssl", $"req -x509 -newkey rsa:2048 -nodes -keyout {name}.key -out {name}.crt -subj /C=CH/O=Test/CN={name} -days 2");
+                Run("openssl", $"pkcs12 -export -in {name}.crt -inkey {name}.key -out {name}.p12 -passout pass:test -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
+            }
+            while (!MonoStoreKeepsKey(Path.Combine(Dir, name + ".p12"), "test"));
             return new X509Certificate2(Path.Combine(Dir, name + ".crt")).Thumbprint;
+        }
+
+        // Mono's store pads the key's numbers to full length and then gives its certificates no key where one of them
+        // starts with a zero byte (about one key in fifty): the tests' keys are made again until none does.
+        public static bool MonoStoreKeepsKey(string p12, string password)
+        {
+            var key = ((RSA)new X509Certificate2(p12, password, X509KeyStorageFlags.Exportable).PrivateKey).ExportParameters(true);
+            return new[] { key.D, key.P, key.Q, key.DP, key.DQ, key.InverseQ }.All(number => number[0] != 0);
         }
 
         void Run(string program, string arguments)

@@ -34,8 +34,12 @@ namespace Enterprise.Tests
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout ca.key -out \"Example Payroll-brirelioCA.crt\" -days 2 -subj \"/OU=Brirelio Transmitter Certificate Authority/O=Brirelio/C=CH\"");
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout distributor.key -out Distributor.crt -days 2 -subj /CN=Distributor/O=Brirelio/C=CH");
             Run("openssl", "pkcs12 -export -in Distributor.crt -inkey distributor.key -out distributor.p12 -passout pass:test -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout client.key -out client.crt -days 2 -subj \"/" + ClientSubject() + " Test/O=Beispiel AG/C=CH\"");
-            Run("openssl", "pkcs12 -export -in client.crt -inkey client.key -out \"Example Payroll.p12\" -passout \"pass:<P12_PASSWORD>\" -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
+            do
+            {
+                Run("openssl", "req -x509 -newkey rsa:2048 -nodes -keyout client.key -out client.crt -days 2 -subj \"/" + ClientSubject() + " Test/O=Beispiel AG/C=CH\"");
+                Run("openssl", "pkcs12 -export -in client.crt -inkey client.key -out \"Example Payroll.p12\" -passout \"pass:<P12_PASSWORD>\" -certpbe PBE-SHA1-3DES -keypbe PBE-SHA1-3DES -macalg sha1");
+            }
+            while (!ElmDistributorFixture.MonoStoreKeepsKey(Path.Combine(Dir, "Example Payroll.p12"), "<P12_PASSWORD>"));
             ClientThumbprint = new X509Certificate2(Path.Combine(Dir, "client.crt")).Thumbprint;
             DistributorThumbprint = new X509Certificate2(Path.Combine(Dir, "Distributor.crt")).Thumbprint;
 
