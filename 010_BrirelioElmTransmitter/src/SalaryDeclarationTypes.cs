@@ -3867,6 +3867,8 @@ namespace Brirelio.Elm.Transmitter {
         
         private ProcessType processField;
         
+        private ProofOfInsuranceType proofOfInsuranceField;
+        
         [System.Xml.Serialization.XmlElementAttribute(Order=0)]
         public string EmployeeNumber {
             get {
@@ -3941,6 +3943,59 @@ namespace Brirelio.Elm.Transmitter {
             set {
                 this.processField = value;
                 this.RaisePropertyChanged("Process");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration", Order=7)]
+        public ProofOfInsuranceType ProofOfInsurance {
+            get {
+                return this.proofOfInsuranceField;
+            }
+            set {
+                this.proofOfInsuranceField = value;
+                this.RaisePropertyChanged("ProofOfInsurance");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration")]
+    public class ProofOfInsuranceType : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private ParticularsType particularsField;
+        
+        private System.DateTime entryDateField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public ParticularsType Particulars {
+            get {
+                return this.particularsField;
+            }
+            set {
+                this.particularsField = value;
+                this.RaisePropertyChanged("Particulars");
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(DataType="date", Order=1)]
+        public System.DateTime EntryDate {
+            get {
+                return this.entryDateField;
+            }
+            set {
+                this.entryDateField = value;
+                this.RaisePropertyChanged("EntryDate");
             }
         }
         

@@ -232,6 +232,32 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void FetchedAhvResultMakesTheCertificatePdfOfThePersonWhoEntered()
+        {
+            using (var dlg = WinLohnBrowserTests.OpenDialog("TEST_ServiceURL;;" + fixture.Server.Url, "TEST_ClientCert;;" + fixture.ClientThumbprint,
+                "TEST_ServiceCert;;" + fixture.ServiceThumbprint))
+            {
+                // AHV with entries and withdrawals ("AHV Ein/Austr.")
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_AHV_EMA").Checked = true;
+                WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
+                WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
+                Verwalten vw = WinLohnBrowserTests.Field<Verwalten>(dlg, "VW");
+                TreeView tree = WinLohnBrowserTests.Field<TreeView>(vw, "treeView_Verwalten");
+                WinLohnBrowserTests.Click(vw, "button_Quittung_Click");
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                WinLohnBrowserTests.Click(vw, "button_Abrufen_Click");
+                tree.SelectedNode = tree.Nodes[0];
+                tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
+                WinLohnBrowserTests.Click(vw, "button_PdfDateiErstellen_Click");
+                string text = FopPdf.Text(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Response"), "*.pdf").Single());
+                Assert.Contains("AHV-Versicherungsnachweis", text);
+                Assert.Contains("Beispiel Anna", text);
+                Assert.Contains("01.03.2025", text);
+                Assert.DoesNotContain("Muster", text);
+            }
+        }
+
+        [Fact]
         public void OfflineSendingWritesTheSignedAndTheEncryptedFile()
         {
             using (var dlg = Open())

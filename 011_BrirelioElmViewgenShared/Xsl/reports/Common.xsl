@@ -55,13 +55,13 @@
 
   <!-- Lastname and firstname of the person the context node belongs to. -->
   <xsl:template name="person-name">
-    <xsl:variable name="particulars" select="ancestor-or-self::*[local-name() = 'Person']/*[local-name() = 'Particulars']"/>
+    <xsl:variable name="particulars" select="ancestor-or-self::*[local-name() = 'Person']//*[local-name() = 'Particulars']"/>
     <xsl:value-of select="concat($particulars/*[local-name() = 'Lastname'], ' ', $particulars/*[local-name() = 'Firstname'])"/>
   </xsl:template>
 
   <!-- The new (756.) or old insurance number of that person (the declarations of 008 name its element without the hyphen). -->
   <xsl:template name="insurance-number">
-    <xsl:variable name="identification" select="ancestor-or-self::*[local-name() = 'Person']/*[local-name() = 'Particulars']/*[local-name() = 'Social-InsuranceIdentification' or local-name() = 'SocialInsuranceIdentification']"/>
+    <xsl:variable name="identification" select="ancestor-or-self::*[local-name() = 'Person']//*[local-name() = 'Particulars']/*[local-name() = 'Social-InsuranceIdentification' or local-name() = 'SocialInsuranceIdentification']"/>
     <xsl:choose>
       <xsl:when test="$identification//*[local-name() = 'SV-AS-Number']"><xsl:value-of select="$identification//*[local-name() = 'SV-AS-Number']"/></xsl:when>
       <xsl:when test="$identification//*[local-name() = 'AHV-AVS-Number']"><xsl:value-of select="$identification//*[local-name() = 'AHV-AVS-Number']"/></xsl:when>

@@ -360,7 +360,16 @@ namespace ElmDistributor
 						TotalAHVAVSIncomes = ahv.Sum(s => s.AHVAVSIncome), TotalAHVAVSOpen = ahv.Sum(s => s.AHVAVSOpen),
 						TotalALVACIncomes = ahv.Sum(s => s.ALVACIncome), TotalALVACOpen = ahv.Sum(s => s.ALVACOpen), TotalALVZACSIncomes = ahv.Sum(s => s.ALVZACSIncome),
 					};
-					return Result(new AHVAVSSalaryResultType { Item = new AHVAVSSuccessType { Institution = ((AHVAVSIdentificationType)identification).Institution, Items = new object[] { ahvTotals } } });
+					// Each person who entered gets the proof of insurance of the institution.
+					AHVAVSPersonResultType[] entered = staff.SelectMany(p => (p.AHVAVSSalaries ?? new AHVAVSSalaryType[0])
+						.Where(s => s.institutionIDRef == idRef && s.DeclarationCategory != null && s.DeclarationCategory.Entry != null)
+						.Select(s => new AHVAVSPersonResultType
+						{
+							EmployeeNumber = p.Particulars.EmployeeNumber, Lastname = p.Particulars.Lastname, Firstname = p.Particulars.Firstname,
+							DeclarationCategory = s.DeclarationCategory, Process = ProcessType.Accepted,
+							ProofOfInsurance = new ProofOfInsuranceType { Particulars = p.Particulars, EntryDate = s.DeclarationCategory.Entry.ValidAsOf },
+						})).ToArray();
+					return Result(new AHVAVSSalaryResultType { Item = new AHVAVSSuccessType { Institution = ((AHVAVSIdentificationType)identification).Institution, Items = entered.Length == 0 ? new object[] { ahvTotals } : new object[] { ahvTotals, new AHVAVSPersonsType { Person = entered } } } });
 				case "UVG-LAA":
 					PersonType[] uvgPersons = staff.Where(p => p.UVGLAASalaries != null && p.UVGLAASalaries.Any(s => s.institutionIDRef == idRef)).ToArray();
 					UVGLAATotalsConsumerType uvgTotals = new UVGLAATotalsConsumerType

@@ -1,5 +1,6 @@
 <?xml version="1.0" encoding="UTF-8"?>
-<!-- AHV proof of insurance (Versicherungsnachweis): one page for each person of the declaration that asks for one. -->
+<!-- AHV proof of insurance (Versicherungsnachweis): one page for each person that carries one, in a declaration or in the
+     AHV result of one (there the person's particulars stand inside the proof). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:fo="http://www.w3.org/1999/XSL/Format">
   <xsl:import href="page-attributes.xsl"/>
   <xsl:import href="text-attributes.xsl"/>
@@ -38,7 +39,7 @@
   </xsl:template>
 
   <xsl:template match="*[local-name() = 'Person']">
-    <xsl:variable name="particulars" select="*[local-name() = 'Particulars']"/>
+    <xsl:variable name="particulars" select=".//*[local-name() = 'Particulars']"/>
     <fo:page-sequence master-reference="A4">
       <xsl:call-template name="footer"/>
       <fo:flow flow-name="xsl-region-body" xsl:use-attribute-sets="text">
