@@ -8,8 +8,7 @@ namespace WinLohnBrowser
 {
     /// <summary>
     /// Builds the daily sickness allowance insurance (KTG) salaries per period, after the pattern of
-    /// UVGZ_Salary,, and the totals and insurer
-    /// data for the single institution "#KTG-AMC8". Init must run before each declaration,
+    /// UVGZ_Salary, and the totals and insurer data for the single institution "#KTG-AMC8". Init must run before each declaration,
     /// because it resets the totals and category list.
     /// </summary>
     class KTG_Salary
