@@ -101,9 +101,9 @@ namespace Brirelio.Elm.Viewgen.Shared
 							string signedID = element.GetAttribute("Id", NS_WSU);
 							if (referenceURI.Equals(signedID))
 							{
-								// The token text is handed over as UTF-8 bytes, so the certificate
-								// constructor receives the base64 text rather than decoded DER.
-								x509Certificate = new X509Certificate2(System.Text.Encoding.GetEncoding("utf-8").GetBytes(element.InnerText));
+								// The token text is base64: the certificate constructor receives the
+								// decoded DER.
+								x509Certificate = new X509Certificate2(Convert.FromBase64String(element.InnerText));
 								KeyInfoX509Data x509 = new KeyInfoX509Data(x509Certificate);
 								// Update the xml's KeyInfo element to the new certificate.
 								KeyInfo keyinfo = new KeyInfo();

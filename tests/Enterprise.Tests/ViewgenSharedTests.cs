@@ -1,15 +1,24 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
+using Brirelio.Elm.Transmitter;
 using Brirelio.Elm.Viewgen.Shared;
-using CommandLine;
-using CommandLine.Text;
 using Xunit;
 
 namespace Enterprise.Tests
 {
+    [Collection("ElmDistributor")]
     public class ViewgenSharedTests
     {
+        readonly ElmDistributorFixture fixture;
+
+        public ViewgenSharedTests(ElmDistributorFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         [Fact]
         public void XmlToPdfRunsStylesheetWithParametersAndImports()
         {
@@ -32,33 +41,21 @@ namespace Enterprise.Tests
             Assert.Contains("Luca Rossi: 61500.50", text);
         }
 
-        class RequiredOptions
-        {
-            [Option("x", "xml", Required = true, HelpText = "Input xml document")]
-            public string Xml;
-        }
-
         [Fact]
-        public void CommandLineBindsFieldsAndRefusesUnknownOrMissingOptions()
+        public void SignatureCheckFindsTheRootOfASignedRequestUnknownAndAPlainDeclarationUnsigned()
         {
-            var options = new ReportOptions();
-            Assert.True(new CommandLineParser().ParseArguments(new[] { "-l", "FR", "-w", "--outputDir", "out" }, options));
-            Assert.Equal(Language.FR, options.Lang);
-            Assert.True(options.Specimen);
-            Assert.Equal("out", options.OutputDirectory);
-            Assert.False(options.Viewer);
+            // A request signed offline by the transmitter, as WinLohnBrowser writes it when sending offline.
+            var proxy = new ElmProxy
+            {
+                ProtectionLevel = ProtectionLevel.Sign, LogMessages = true, Online = false, Uri = new Uri(fixture.Server.Url),
+                RequestFilename = Path.Combine(fixture.Dir, "signed.xml"), ResponseFilename = Path.Combine(fixture.Dir, "signed_response.xml")
+            };
+            proxy.SetClientCertificate(StoreLocation.CurrentUser, StoreName.My, X509FindType.FindByThumbprint, fixture.ClientThumbprint);
+            proxy.SetServiceCertificate(StoreLocation.CurrentUser, StoreName.TrustedPeople, X509FindType.FindByThumbprint, fixture.ServiceThumbprint);
+            Assert.Null(proxy.DeclareSalary(ElmUtils.DeclareSalaryRequestFromFile(Path.Combine("data", "elm", "declare.xml"))));
 
-            Assert.False(new CommandLineParser().ParseArguments(new[] { "-q" }, new ReportOptions()));
-            Assert.False(new CommandLineParser().ParseArguments(new[] { "-l", "EN" }, new ReportOptions()));
-            Assert.False(new CommandLineParser().ParseArguments(new string[0], new RequiredOptions()));
-            Assert.True(new CommandLineParser().ParseArguments(new[] { "--xml", "a.xml" }, new RequiredOptions()));
-
-            var help = new HelpText("Plug-In test");
-            help.AddOptions(new ReportOptions());
-            string text = help;
-            Assert.StartsWith("Plug-In test", text);
-            Assert.Contains("-l, --language", text);
-            Assert.Contains("Language DE|FR|IT (Default=DE)", text);
+            Assert.Equal(SignatureCheckerResult.Status.InvalidCertificates, SignatureChecker.CheckSignature(new ViewgenDocument(proxy.RequestFilename)).SignatureStatus);
+            Assert.Equal(SignatureCheckerResult.Status.NoSignature, SignatureChecker.CheckSignature(new ViewgenDocument(Path.Combine("data", "viewgen", "sample20130514.xml"))).SignatureStatus);
         }
     }
 }
