@@ -317,12 +317,12 @@ namespace WinLohnBrowser
             sd.Company.Staff[row].Particulars.Firstname = DB.frm_Person.m_dt.Rows[row]["vorname"].ToString();
 
 
-            // Only code "2" is mapped to female. Any other salutation code, including an empty
-            // one, gives male.
+            // Only code "2" (Herr) is mapped to male. Any other salutation code, including an empty
+            // one, gives female.
             if (DB.frm_Person.m_dt.Rows[row]["c_anrede"].ToString() == "2")
-                sd.Company.Staff[row].Particulars.Sex = SexType.Female;
-            else
                 sd.Company.Staff[row].Particulars.Sex = SexType.Male;
+            else
+                sd.Company.Staff[row].Particulars.Sex = SexType.Female;
 
 
             sd.Company.Staff[row].Particulars.DateOfBirth =
@@ -368,10 +368,9 @@ namespace WinLohnBrowser
             DB.GetEinAustritt(row, ref dtEintritt, ref dtAustritt);
 
             m_Grid.AllowUserToAddRows = true;
-            // After Rows.Clear, the grid's only row is the new-row placeholder, which exists only
-            // while AllowUserToAddRows is true. Cloning it gives an empty row with the same
-            // columns.
-            DataGridViewRow newRow = (DataGridViewRow)m_Grid.Rows[0].Clone();
+            // The new-row placeholder (NewRowIndex) exists only while AllowUserToAddRows is true.
+            // Cloning it gives an empty row with the same columns.
+            DataGridViewRow newRow = (DataGridViewRow)m_Grid.Rows[m_Grid.NewRowIndex].Clone();
             // DB.GR lets the DB.DoMessage calls made while collecting this person's data reach
             // this grid row.
             DB.GR = newRow;

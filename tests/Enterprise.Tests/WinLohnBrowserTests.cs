@@ -16,14 +16,26 @@ namespace Enterprise.Tests
     /// </summary>
     public class WinLohnBrowserTests
     {
-        internal static string MakeTenant()
+        // The fixture tenant; the records of a second text (addedRecords) go after the fixture's, file by file.
+        internal static string MakeTenant(string addedRecords = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "winlohn_" + Path.GetRandomFileName());
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
-            var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "WinLohnDB", "mktenant.py") + "\" \""
-                + Path.GetFullPath(Path.Combine("data", "winlohnbrowser", "tenant.txt")) + "\" \"" + dir + "\"") { UseShellExecute = false };
-            using (var p = Process.Start(psi)) p.WaitForExit();
+            Action<string, string> mktenant = (text, into) =>
+            {
+                var psi = new ProcessStartInfo("python3", "\"" + Path.Combine(root, "stubs", "WinLohnDB", "mktenant.py") + "\" \""
+                    + Path.GetFullPath(Path.Combine("data", "winlohnbrowser", text)) + "\" \"" + into + "\"") { UseShellExecute = false };
+                using (var p = Process.Start(psi)) p.WaitForExit();
+            };
+            mktenant("tenant.txt", dir);
             Assert.True(File.Exists(Path.Combine(dir, "pl_00001.dat")));
+            if (addedRecords != null)
+            {
+                mktenant(addedRecords, dir + "_added");
+                foreach (string file in Directory.GetFiles(dir + "_added"))
+                    using (var to = File.Open(Path.Combine(dir, Path.GetFileName(file)), FileMode.Append))
+                        to.Write(File.ReadAllBytes(file), 4, (int)new FileInfo(file).Length - 4); // past the fixed record length
+            }
             Program.m_MandantDir = dir;
             Program.m_ProgramDataSageDataConfigLohn = dir;
             return dir;
@@ -106,6 +118,25 @@ namespace Enterprise.Tests
                 Assert.Equal(42.00m, hans.Work.WorkingTime.Item);
                 Assert.Equal("Zuerich", hans.Particulars.Address.City);
                 Assert.Equal("Seestrasse 10", hans.Particulars.Address.Street);
+
+                // Salutation code 2 is Herr.
+                Assert.Equal(SexType.Male, hans.Particulars.Sex);
+                Assert.Equal(SexType.Female, staff.Single(p => p.Particulars.EmployeeNumber == "102").Particulars.Sex);
+            }
+        }
+
+        [Fact]
+        public void EachRowShowsOnlyItsOwnPersonsMessages()
+        {
+            // 104, without a message of her own, follows 103, who has no insurance number.
+            MakeTenant("person104.txt");
+            using (var dlg = new ELMFilter())
+            {
+                Field<NumericUpDown>(dlg, "numericUpDown_Jahr").Value = 2025;
+                Click(dlg, "button_Erstellen_Click");
+                var row = dlg.dataGridView_Erstellen.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == "104");
+                Assert.Equal("OK", row.Cells[0].Value);
+                Assert.True(string.IsNullOrEmpty((string)row.Cells[2].Value) && string.IsNullOrEmpty((string)row.Cells[8].Value));
             }
         }
 
