@@ -127,9 +127,12 @@ namespace Syvevia.Framework.NavigationList
                 return;
             }
 
-            Graphics g = this.CreateGraphics();
-            // Only the line height of the current font matters here. The text itself is a sample.
-            SizeF stringSize = g.MeasureString("Test", this.Font);
+            SizeF stringSize;
+            using (Graphics g = this.CreateGraphics())
+            {
+                // Only the line height of the current font matters here. The text itself is a sample.
+                stringSize = g.MeasureString("Test", this.Font);
+            }
             int height = (int)stringSize.Height;
 
             // Example: text height 13 plus default padding 5 + 5 gives 23. The cast truncates any
