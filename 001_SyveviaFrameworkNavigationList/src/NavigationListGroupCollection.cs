@@ -53,12 +53,17 @@ namespace Syvevia.Framework.NavigationList
         }
 
         /// <summary>
-        /// Clearing does not call RemoveGroup, so the owning list is not told about the groups that
+        /// Clearing calls RemoveGroup for each group, so the owning list is told about the groups that
         /// leave.
         /// </summary>
         protected override void ClearItems()
         {
+            NavigationListGroup[] groups = new NavigationListGroup[this.Count];
+            this.CopyTo(groups, 0);
             base.ClearItems();
+            foreach (NavigationListGroup ngroup in groups)
+                if (ngroup != null)
+                    this.NavigationList.RemoveGroup(ngroup);
         }
 
         protected override void RemoveItem(int index)
