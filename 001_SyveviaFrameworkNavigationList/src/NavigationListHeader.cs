@@ -81,6 +81,7 @@ namespace Syvevia.Framework.NavigationList
             var g = this.CreateGraphics();
             // Only the height matters here, so any sample text gives the font's line height.
             var mes = g.MeasureString("Test", this.Font);
+            g.Dispose();
             var fontHeight = (int)mes.Height;
             rowHeigth = fontHeight + this.NavigationList.ItemPadding.Top + this.NavigationList.ItemPadding.Bottom;
             // Setting Height raises Resize again, but the height it computes is the same the
