@@ -58,7 +58,19 @@ namespace Syvevia.Framework.NavigationList
         }
         protected override void ClearItems()
         {
+            var items = new NavigationListItem[this.Count];
+            this.CopyTo(items, 0);
             base.ClearItems();
+            if (this.NavigationList != null)
+            {
+                foreach (var itm in items)
+                {
+                    if (itm != null)
+                    {
+                        this.NavigationList.RemoveItem(itm);
+                    }
+                }
+            }
         }
     }
 }
