@@ -274,7 +274,7 @@ function _ProcessClientActions(pageData, clientActions, startIndex) {
 						p.pageStackCount--;
 						// remove FormDatas of popup
 						for (var i = 0; i < p.formDatas.length; ++i)
-							if (p.formDatas[i].pageStackIndex > p.pageStackCount)
+							if (p.formDatas[i] != null && p.formDatas[i].pageStackIndex > p.pageStackCount)
 								p.formDatas[i] = null;
                     },
                     beforeClose: function (event, ui) {
@@ -365,9 +365,9 @@ function _ProcessClientActions(pageData, clientActions, startIndex) {
                     case 6:
                         var style = FindFormField(fieldValue).Style;
                         if (style == 5)
-                            $(""[Name='"" + JQueryEscape(objId) + ""']:checked"").val(ca.Value);
+                            $(""[Name='"" + JQueryEscape(""AppPress:"" + fieldType + "":"" + ca.formDefId + ':' + ca.fieldDefId + ':' + ca.id) + ""']:checked"").val(ca.Value);
                         else if (style == 7) {
-                            var obj = $(""#AppPress:"" + fieldType + "":"" + ca.formDefId + ':' + ca.fieldDefId + ':' + ca.id);
+                            var obj = $(JQueryEscape(""#AppPress:"" + fieldType + "":"" + ca.formDefId + ':' + ca.fieldDefId + ':' + ca.id));
                             obj[0].attributes['value'].value = ca.Value;
                         }
                         else if (style == 9) {
@@ -396,7 +396,7 @@ function _ProcessClientActions(pageData, clientActions, startIndex) {
                         break;
                     case 5:
                         if (ca.id == null)
-                            $('input|checkbox[id*=""' + JQueryEscape(ca.formDefId + ':' + ca.fieldDefId + ':""]')).attr('checked', ca.Value == '1');
+                            $('input:checkbox[id*=""' + JQueryEscape(ca.formDefId + ':' + ca.fieldDefId + ':""]')).attr('checked', ca.Value == '1');
                         else {
                             var obj = $(JQueryEscape(""#AppPress:"" + fieldType + "":"" + formData.formDefId + ':' + ca.fieldDefId + ':' + ca.id));
                             if (ca.Value == ""1"")
@@ -806,7 +806,7 @@ function SetWarnOnDirtyClose() {
 
 function SetFieldReadonly(p)
 {
-    $.each (p.formDatas, function (index,formData){
+    $.each (p.formDatas, function (index,formData){ if (formData != null)
         $.each(formData.fieldValues, function(index,fieldValue){
 		var formField = FindFormField(fieldValue)
 		if(formField!=null)
