@@ -448,8 +448,9 @@ namespace WinLohnBrowser
             {
                 // Without a DeclarationID in the original response there is nothing to replace, so
                 // no flag is set.
-                if (string.IsNullOrEmpty(MainInfo.SalaryResponse.ResponseContext.DeclarationID)) return;
-                DB.m_ErsatzmeldungID = MainInfo.SalaryResponse.ResponseContext.DeclarationID;
+                string DeclarationID = MainInfo.RequestType == 7 ? MainInfo.ContractResponse.ResponseContext.DeclarationID : MainInfo.SalaryResponse.ResponseContext.DeclarationID;
+                if (string.IsNullOrEmpty(DeclarationID)) return;
+                DB.m_ErsatzmeldungID = DeclarationID;
 
                 if (MainInfo.SalaryRequest.Job.Addressees.AHVAVS != null && MainInfo.SalaryRequest.Job.Addressees.AHVAVS.Length > 0 && ((ControlsType)MainInfo.SalaryRequest.Job.Addressees.AHVAVS[0]).ProcessByDistributor)
                 {
@@ -572,21 +573,15 @@ namespace WinLohnBrowser
                 FirstTime = true;
             }
 
+            // On later calls, cache entries whose files have disappeared are removed first, and
+            // each file is then compared with the cache.
+            if (!FirstTime) RequestFilesObj.RemoveAll(p => !System.IO.File.Exists(p.FileName));
+
             for (int i = 0; i < RequestXmlFiles.Length; i++)
             {
                 bool NeedToAdd = true;
-                // On later calls, each file is compared with the cache. At most one cache entry
-                // whose file has disappeared is removed per pass, and the current file is then not
-                // added in that pass.
                 for (int j = 0; !FirstTime && j < RequestFilesObj.Count;j++ )
                 {
-                    if (!System.IO.File.Exists(RequestFilesObj[j].FileName))
-                    {
-                        RequestFilesObj.RemoveAt(j); 
-                        NeedToAdd = false;
-                        break;
-                    }
-
                     if (RequestFilesObj[j].FileName == RequestXmlFiles[i])
                     {
                         NeedToAdd = false;
@@ -1096,6 +1091,7 @@ namespace WinLohnBrowser
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.DeclarationID].Value = MainInfo.ContractResponse.ResponseContext.DeclarationID;
                     }
 
+                    ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[IconResult];
 
                     MakeRowsStatusForJobAddressInstitution(ShowGrid, true);
                 }
@@ -1249,6 +1245,7 @@ namespace WinLohnBrowser
             {
                 if (MainInfo.StatusResponseList == null || MainInfo.StatusResponseList.Count < 1) return;
                 if (MainInfo.StatusResponseList[0].ContractStatusResponse == null) return;
+                if (MainInfo.StatusResponseList[0].ContractStatusResponse.PlausibilityState == null) return;
                 // For contract requests only BVG is listed. Every state other than plausible
                 // notifications ends without rows, apart from the in-progress row.
                 if (MainInfo.StatusResponseList[0].ContractStatusResponse.PlausibilityState.Item.GetType() == typeof(PlausibleNotificationsType))
@@ -1817,9 +1814,8 @@ namespace WinLohnBrowser
                                         if (cat != null && cat.Withdrawal != null)
                                             DetailDate += "Austritt: " + cat.Withdrawal.ValidAsOf.ToShortDateString() + "\n";
 
-                                        // cat is read here without a null check, even though the
-                                        // lines above check it.
-                                        DeclarationCategoryDetailBaseType[] tnDetail = cat.Mutation;
+                                        // A missing category gives no mutations.
+                                        DeclarationCategoryDetailBaseType[] tnDetail = cat != null ? cat.Mutation : null;
                                         for (int x = 0; tnDetail != null && x < tnDetail.Length; x++)
                                         {
                                             if (cat != null && cat.Mutation != null)
@@ -1934,9 +1930,9 @@ namespace WinLohnBrowser
                                 BVGLPPContributionType[] Stuff0 = BVGLPP.Staff.Identified[j0].Contributions;
                                 ItemsChoiceType2[] ItemC00;
 
-                                // Contributions is read without a null check. An identified person
-                                // without contributions would fail here.
-                                for (int i00 = 0; i00 < Stuff0.Length; i00++)
+                                // An identified person without contributions gets no contribution
+                                // lines.
+                                for (int i00 = 0; Stuff0 != null && i00 < Stuff0.Length; i00++)
                                 {
                                     if (Stuff0[i00].BVGLPPCode != null)
                                     {
