@@ -261,9 +261,9 @@ namespace WinLohnBrowser
                 DateTime startTime = period.von;
                 DateTime endTime = period.bis;
                 DateTime kindGebDat = DB.getDatefromInt(drSelectKinder[k]["kind_geb_dat"].ToString());
-		        // A child born after the period ends makes the whole child detail null, including
-		        // children already filled in.
-		        if (kindGebDat > endTime) return (null);
+		        // A child born after the period ends is left out, and the other children are
+		        // still reported.
+		        if (kindGebDat > endTime) { NeuesKind[k] = null; continue; }
                 // A child born inside the period is counted from the first of the birth month.
                 // Example: born 17 May gives a start of 1 May.
                 if (kindGebDat > startTime && kindGebDat < endTime)
@@ -523,7 +523,7 @@ namespace WinLohnBrowser
 
             public int CompareTo(FAKTotal tot)
             {
-                return InstitutionId.CompareTo(tot.InstitutionId);
+                return string.Compare(InstitutionId, tot.InstitutionId);
             }
         };
     }
