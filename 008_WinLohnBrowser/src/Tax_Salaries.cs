@@ -539,8 +539,10 @@ namespace WinLohnBrowser
             {
                 recbuf.eintritt = 0; // Fehler
             }
-
-            recbuf = (CTStruct.EINAUSTRITTRECSTRU)Marshal.PtrToStructure(precbuf, type);
+            else
+            {
+                recbuf = (CTStruct.EINAUSTRITTRECSTRU)Marshal.PtrToStructure(precbuf, type);
+            }
 
             Marshal.FreeCoTaskMem(precbuf);
             Marshal.FreeCoTaskMem(precbufkey);
