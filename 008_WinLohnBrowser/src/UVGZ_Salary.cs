@@ -241,12 +241,12 @@ namespace WinLohnBrowser
             if (UVGZPeriodList.Count > 0)
             {
                 anzPeriod = 0;
-                // The counter is reused as the array index. Only the final period gets last =
-                // true.
+                // The counter is reused as the array index. Periods with the dates of the final
+                // period get last = true.
                 sd.Company.Staff[row].UVGZLAACSalaries = new UVGZLAACSalaryType[UVGZPeriodList.Count];
                 foreach (UVGZPeriodType aPeriod in UVGZPeriodList)
                 {
-                    sd.Company.Staff[row].UVGZLAACSalaries[anzPeriod] = DoUVGZSalary(row, aPeriod, (anzPeriod == UVGZPeriodList.Count - 1), checkNachzahlung);
+                    sd.Company.Staff[row].UVGZLAACSalaries[anzPeriod] = DoUVGZSalary(row, aPeriod, (aPeriod.von == UVGZPeriodList[UVGZPeriodList.Count - 1].von && aPeriod.bis == UVGZPeriodList[UVGZPeriodList.Count - 1].bis), checkNachzahlung);
                     anzPeriod++;
                 }
             }
