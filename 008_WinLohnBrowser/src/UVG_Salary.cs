@@ -115,9 +115,10 @@ namespace WinLohnBrowser
                 m_SUVABranch++;
             else
                 m_UVGBranch++ ;
-            // The gender totals go onto the newly added entry. MasterTotal starts at zero for a
-            // new entry.
+            // The gender totals and the contributory salary go onto the newly added entry.
+            // MasterTotal starts at zero for a new entry.
             UVGBrancheTotals(row, UVG, tot);
+            tot.MasterTotal += UVG.UVGLAAContributorySalary;
         }
 
         public UVGLAASalaryType DoUVGSalary(int row, UVGPeriodType period,bool last, bool nachzahlung)
