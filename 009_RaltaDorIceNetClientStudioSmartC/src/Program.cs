@@ -105,6 +105,9 @@ namespace RaltaDor.IceNet.Client.Studio.SmartClient
             if (args.Length > 0 && useServiceInstanceRedirection)
             {
                 initProjectOrSolution = args[0];
+            }
+            if (args.Length == 0 || !args[0].StartsWith("-s:"))
+            {
                 // Debug logging of the desktop service follows the -debug switch, which is read
                 // above.
                 serviceInstance = new CDesktopServiceImpl(ConfigurationHelper.EnableDebugMode, /*a_LogEventHandler:*/null);

@@ -98,7 +98,7 @@ namespace Enterprise.Tests
         {
             string shown = Run("-experimental", "Payroll.icesln");
 
-            Assert.Contains("Data service: none    Experimental features", shown);
+            Assert.Contains("Data service: Desktop (local files)    Experimental features", shown);
             Assert.Contains("No project or solution opened.", shown);
         }
 
