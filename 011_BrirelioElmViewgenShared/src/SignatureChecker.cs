@@ -132,7 +132,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 			// their being installed on the machine.
 			chain.ChainPolicy.ExtraStore.Add(new X509Certificate2(rootCertificateFileTest));
 			chain.ChainPolicy.ExtraStore.Add(new X509Certificate2(rootCertificateFileProd));
-			chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllFlags;
+			chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
 			// Revocation is not checked, so the chain builds without network access.
 			chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
 				 
