@@ -220,6 +220,8 @@ namespace Brirelio.Elm.Viewgen.Shared {
             }
             catch (Exception ex) {
                 System.Console.WriteLine(ex);
+                validationLog = validationLog + "ERROR: " + ex.Message + "\n";
+                hasValidationError = true;
             }
         }
 
