@@ -72,9 +72,9 @@ namespace Brirelio.Elm.Viewgen.Shared
 		/// <returns>Stream instance for the embedded resource</returns>
 		public override object GetEntity(Uri absoluteUri, string role, Type ofObjectToReturn) {
 			//Windows pathname resolution can be problematic
-			string pathname = absoluteUri.AbsolutePath;
+			string pathname = absoluteUri.IsFile ? absoluteUri.LocalPath : absoluteUri.AbsolutePath;
 			// A real file at the path takes precedence over embedded resources.
-			if (File.Exists(pathname)) return new FileStream(pathname, FileMode.Open, FileAccess.Read, FileShare.Read);
+			if (absoluteUri.IsFile && File.Exists(pathname)) return new FileStream(pathname, FileMode.Open, FileAccess.Read, FileShare.Read);
 
 			string name = Path.GetFileName(pathname);
 
