@@ -11,10 +11,12 @@ namespace Brirelio.Elm.Viewgen
     {
         private readonly StreamWriter fileOutput;
         private readonly TextWriter oldOutput;
+        private readonly TextWriter oldError;
 
         public ConsoleToFile(string outFileName)
         {
             oldOutput = Console.Out;
+            oldError = Console.Error;
             string dir = Path.GetDirectoryName(outFileName);
             if (dir != null && dir.Length > 0)
                 Directory.CreateDirectory(dir);
@@ -31,6 +33,7 @@ namespace Brirelio.Elm.Viewgen
             // Restore the previous writer before closing, so later writes do not go to a closed
             // stream.
             Console.SetOut(oldOutput);
+            Console.SetError(oldError);
             fileOutput.Close();
         }
     }
