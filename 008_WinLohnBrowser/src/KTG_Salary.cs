@@ -241,12 +241,12 @@ namespace WinLohnBrowser
             if (KTGPeriodList.Count > 0)
             {
                 anzPeriod = 0;
-                // The counter is reused as the array index. Only the final period gets last =
-                // true.
+                // The counter is reused as the array index. Periods with the dates of the final
+                // period get last = true.
                 sd.Company.Staff[row].KTGAMCSalaries = new KTGAMCSalaryType[KTGPeriodList.Count];
                 foreach (KTGPeriodType aPeriod in KTGPeriodList)
                 {
-                    sd.Company.Staff[row].KTGAMCSalaries[anzPeriod] = DoKTGSalary(row, aPeriod, (anzPeriod == KTGPeriodList.Count - 1), checkNachzahlung);
+                    sd.Company.Staff[row].KTGAMCSalaries[anzPeriod] = DoKTGSalary(row, aPeriod, (aPeriod.von == KTGPeriodList[KTGPeriodList.Count - 1].von && aPeriod.bis == KTGPeriodList[KTGPeriodList.Count - 1].bis), checkNachzahlung);
                     anzPeriod++;
                 }
             }
