@@ -634,6 +634,7 @@ namespace Syvevia.Framework.NavigationList
                 {
                     Graphics g = this.CreateGraphics();
                     SizeF stringSize = g.MeasureString(item.Values[columnIdx], this.Font);
+                    g.Dispose();
                     int width = (int)Math.Ceiling(stringSize.Width) + this.ItemPadding.Left + this.ItemPadding.Right;
 
                     maxWidth = Math.Max(width, maxWidth);
@@ -647,6 +648,7 @@ namespace Syvevia.Framework.NavigationList
                 {
                     Graphics g = this.CreateGraphics();
                     SizeF stringSize = g.MeasureString(this.Columns[columnIdx].Header, this.Font);
+                    g.Dispose();
                     int width = (int)Math.Ceiling(stringSize.Width) + this.ItemPadding.Left + this.ItemPadding.Right;
 
                     maxWidth = Math.Max(width, maxWidth);
