@@ -172,6 +172,14 @@ namespace Enterprise.Tests
                 Assert.Empty(list.Items);
                 Assert.False(list.Controls.Contains(group));
                 Assert.False(list.Controls.Contains(a));
+
+                // Clearing the groups, or the items, takes them off the screen too.
+                list.Groups.Add(group);
+                list.Groups.Clear();
+                Assert.False(list.Controls.Contains(group));
+                list.Items.Add(a);
+                list.Items.Clear();
+                Assert.False(list.Controls.Contains(a));
             }
         }
 

@@ -122,6 +122,24 @@ namespace Enterprise.Tests
                 // Salutation code 2 is Herr.
                 Assert.Equal(SexType.Male, hans.Particulars.Sex);
                 Assert.Equal(SexType.Female, staff.Single(p => p.Particulars.EmployeeNumber == "102").Particulars.Sex);
+
+                // The UVG master total holds every contributory salary, the branch's first one too.
+                Assert.Equal(staff.Sum(p => p.UVGLAASalaries.Sum(s => s.UVGLAAContributorySalary)),
+                    db._SalaryRequest.SalaryDeclaration.Company.SalaryTotals.UVGLAATotals.Single().UVGLAAMasterTotal);
+            }
+        }
+
+        [Fact]
+        public void CantonWithoutFundIsReportedInItsRowAndTheDeclarationBuilt()
+        {
+            MakeTenant("fak-canton-without-fund.txt");
+            using (var dlg = new ELMFilter())
+            {
+                Field<NumericUpDown>(dlg, "numericUpDown_Jahr").Value = 2025;
+                Click(dlg, "button_Erstellen_Click");
+                var row = dlg.dataGridView_Erstellen.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[3].Value == "102");
+                Assert.Contains("10301", (string)row.Cells[8].Value);
+                Assert.Equal(3, Field<DBclass>(dlg, "DB")._SalaryRequest.SalaryDeclaration.Company.SalaryTotals.FAKCAFTotals.Length);
             }
         }
 
@@ -158,6 +176,15 @@ namespace Enterprise.Tests
                 TreeView tree = Field<TreeView>(Field<Verwalten>(dlg, "VW"), "treeView_Verwalten");
                 Assert.Single(tree.Nodes);
                 Assert.Contains(tree.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Name == "AHV");
+
+                // Two copies are listed; once both are deleted, the next refresh lists the file alone.
+                string[] copies = { file.Replace("_1.xml", "a_1.xml"), file.Replace("_1.xml", "b_1.xml") };
+                foreach (string copy in copies) File.Copy(file, copy);
+                Field<Verwalten>(dlg, "VW").init();
+                Assert.Equal(3, tree.Nodes.Count);
+                foreach (string copy in copies) File.Delete(copy);
+                Field<Verwalten>(dlg, "VW").init();
+                Assert.Single(tree.Nodes);
             }
         }
 
@@ -332,6 +359,12 @@ namespace Enterprise.Tests
                 Assert.True(File.Exists(Path.Combine(Program.m_MandantDir, "Response", name.Replace("_1", "_2") + ".xml")));
                 DataGridView grid = WinLohnBrowserTests.Field<DataGridView>(vw, "dataGridView_Verwalten");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#BVG-LPP6");
+
+                // A replacement of the pre-check names the pre-check's declaration.
+                DBclass db = WinLohnBrowserTests.Field<DBclass>(dlg, "DB");
+                string declarationID = db.Admin.MainInfo.ContractResponse.ResponseContext.DeclarationID;
+                WinLohnBrowserTests.Click(vw, "button_Ersatzmeldung_Click");
+                Assert.Equal(declarationID, db._SalaryRequest.Substitution.PredecessorDeclarationIDWithAcceptedState);
             }
         }
 
