@@ -16,11 +16,8 @@ namespace AppPress
     public class DBCryptoClass : FormData
     {
         public const long formDefId = -39656761739;
-        /// <summary>
-        /// This literal must equal formDefId.
-        /// </summary>
-        public DBCryptoClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761739, containerFieldValue) { }
-        public DBCryptoClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761739, containerFieldValue, id) { }
+        public DBCryptoClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public DBCryptoClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

@@ -17,13 +17,9 @@ namespace AppPress
     /// </summary>
     public class FormContainerClass : FormData
     {
-        /// <summary>
-        /// The constructors pass this same literal rather than formDefId, so a change here must be
-        /// made in all three places.
-        /// </summary>
         public const long formDefId = -39656761702;
-        public FormContainerClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761702, containerFieldValue) { }
-        public FormContainerClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761702, containerFieldValue, id) { }
+        public FormContainerClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public FormContainerClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

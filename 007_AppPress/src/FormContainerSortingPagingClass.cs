@@ -15,11 +15,8 @@ namespace AppPress
     public class FormContainerSortingPagingClass : FormData
     {
         public const long formDefId = -39656761726;
-        /// <summary>
-        /// This literal must match formDefId.
-        /// </summary>
-        public FormContainerSortingPagingClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761726, containerFieldValue) { }
-        public FormContainerSortingPagingClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761726, containerFieldValue, id) { }
+        public FormContainerSortingPagingClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public FormContainerSortingPagingClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

@@ -28,7 +28,7 @@ namespace AppPress
         internal static List<FormDef> formDefs = new List<FormDef>
         {
             Define(-39656761652, "SessionExpired"),
-            Define(-39656761653, "Field", "SelectRow Checkbox", "FieldName Text", "Type Pickone", "FieldDetail FormContainer"),
+            Define(FieldClass.formDefId, "Field", "SelectRow Checkbox", "FieldName Text", "Type Pickone", "FieldDetail FormContainer"),
             Define(ButtonClass.formDefId, "Button", "Style Pickone", "Shortcut Text", "Code Button"),
             Define(ActionFunctionClass.formDefId, "ActionFunction", "SelectRow Checkbox", "FormId Pickone", "FunctionParameters FormContainer"),
             Define(ContainerIdClass.formDefId, "ContainerId"),

@@ -16,11 +16,8 @@ namespace AppPress
     public class GenericGetOptionsFromTableClass : FormData
     {
         public const long formDefId = -39656761729;
-        /// <summary>
-        /// This literal must stay equal to formDefId.
-        /// </summary>
-        public GenericGetOptionsFromTableClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761729, containerFieldValue) { }
-        public GenericGetOptionsFromTableClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761729, containerFieldValue, id) { }
+        public GenericGetOptionsFromTableClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public GenericGetOptionsFromTableClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

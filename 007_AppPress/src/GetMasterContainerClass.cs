@@ -15,11 +15,8 @@ namespace AppPress
     public class GetMasterContainerClass : FormData
     {
         public const long formDefId = -39656761738;
-        /// <summary>
-        /// Keep in step with formDefId.
-        /// </summary>
-        public GetMasterContainerClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761738, containerFieldValue) { }
-        public GetMasterContainerClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761738, containerFieldValue, id) { }
+        public GetMasterContainerClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public GetMasterContainerClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

@@ -15,11 +15,8 @@ namespace AppPress
     public class OptionFunctionCallClass : FormData
     {
         public const long formDefId = -39656761736;
-        /// <summary>
-        /// The literal repeats formDefId; both must change together.
-        /// </summary>
-        public OptionFunctionCallClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761736, containerFieldValue) { }
-        public OptionFunctionCallClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761736, containerFieldValue, id) { }
+        public OptionFunctionCallClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public OptionFunctionCallClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

@@ -16,11 +16,8 @@ namespace AppPress
     public class PickMultipleClass : FormData
     {
         public const long formDefId = -39656761719;
-        /// <summary>
-        /// Keep this literal equal to formDefId.
-        /// </summary>
-        public PickMultipleClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761719, containerFieldValue) { }
-        public PickMultipleClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761719, containerFieldValue, id) { }
+        public PickMultipleClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public PickMultipleClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);

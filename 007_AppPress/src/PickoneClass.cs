@@ -17,11 +17,8 @@ namespace AppPress
     public class PickoneClass : FormData
     {
         public const long formDefId = -39656761711;
-        /// <summary>
-        /// The literal repeats formDefId and must stay equal to it.
-        /// </summary>
-        public PickoneClass(PageData p, FieldValue containerFieldValue) : base(p, -39656761711, containerFieldValue) { }
-        public PickoneClass(PageData p, FieldValue containerFieldValue, String id) : base(p, -39656761711, containerFieldValue, id) { }
+        public PickoneClass(PageData p, FieldValue containerFieldValue) : base(p, formDefId, containerFieldValue) { }
+        public PickoneClass(PageData p, FieldValue containerFieldValue, String id) : base(p, formDefId, containerFieldValue, id) { }
         public static void Redirect(PageData p, String formId, RedirectParams redirectParams)
         {
             p.Redirect(formDefId, formId, redirectParams);
