@@ -78,8 +78,7 @@ namespace WinLohnBrowser
         }
 
         /// <summary>
-        /// Indexes into the image list set by SetImageList. Many places use the raw numbers 0, 1, 5
-        /// and 10 instead of these names, so the order of the images must not change.
+        /// Indexes into the image list set by SetImageList, in the order of its images.
         /// </summary>
         public enum eImg
         {
@@ -1078,15 +1077,14 @@ namespace WinLohnBrowser
             if (_Tr.SelectedNode.Level == 0)
             {
                 AddRowAndStdInfos(ShowGrid);
-                // The icon indexes used here are: 10 for a warning, 1 for success, 5 for a failure
-                // or for work still in progress.
-                int IconResult = 10; //warning
+                // Failure (RotesX) also stands for work still in progress.
+                int IconResult = (int)eImg.Warning;
 
                 if (MainInfo.RequestType == 7) //Contract
                 {
                     if (MainInfo.ContractResponse != null && !string.IsNullOrEmpty(MainInfo.ContractResponse.JobKey))
                     {
-                        IconResult = 1; //succes
+                        IconResult = (int)eImg.GrueneHackenOK;
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.JobKey].Value = MainInfo.ContractResponse.JobKey;
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.DeclarationID].Value = MainInfo.ContractResponse.ResponseContext.DeclarationID;
                     }
@@ -1099,7 +1097,7 @@ namespace WinLohnBrowser
                 {
                     if (MainInfo.SalaryResponse != null && !string.IsNullOrEmpty(MainInfo.SalaryResponse.JobKey))
                     {
-                        IconResult = 1; //succes
+                        IconResult = (int)eImg.GrueneHackenOK;
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.JobKey].Value = MainInfo.SalaryResponse.JobKey;
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.DeclarationID].Value = MainInfo.SalaryResponse.ResponseContext.DeclarationID;
                     }
@@ -1111,14 +1109,14 @@ namespace WinLohnBrowser
                     {
                         for (int i = 0; MainInfo.FaultState.Error != null && i < MainInfo.FaultState.Error.Length; i++)
                         {
-                            IconResult = 5; //failure
+                            IconResult = (int)eImg.RotesX;
                             FaultInfo = MainInfo.FaultState.Error[i];
                             strNew += "ERROR: " + FaultInfo.QualityLevel + " (" + FaultInfo.DescriptionCode + ") " + FaultInfo.Description + "\n";
                         }
 
                         for (int i = 0; MainInfo.FaultState.Warning != null && i < MainInfo.FaultState.Warning.Length; i++)
                         {
-                            IconResult = 10; //warning
+                            IconResult = (int)eImg.Warning;
                             FaultInfo = MainInfo.FaultState.Warning[i];
                             strNew += "Warning: " + FaultInfo.QualityLevel + " (" + FaultInfo.DescriptionCode + ") " + FaultInfo.Description + "\n";
                         }
@@ -1136,14 +1134,14 @@ namespace WinLohnBrowser
                     {
                         for (int i = 0; MainInfo.SalaryDeclarationFault.FaultState.Error != null && i < MainInfo.SalaryDeclarationFault.FaultState.Error.Length; i++)
                         {
-                            IconResult = 5; //failure
+                            IconResult = (int)eImg.RotesX;
                             FaultInfo = MainInfo.SalaryDeclarationFault.FaultState.Error[i];
                             strNew += "ERROR: " + FaultInfo.QualityLevel + " (" + FaultInfo.DescriptionCode + ") " + FaultInfo.Description + "\n";
                         }
 
                         for (int i = 0; MainInfo.SalaryDeclarationFault.FaultState.Warning != null && i < MainInfo.SalaryDeclarationFault.FaultState.Warning.Length; i++)
                         {
-                            IconResult = 10; //warning
+                            IconResult = (int)eImg.Warning;
                             FaultInfo = MainInfo.SalaryDeclarationFault.FaultState.Warning[i];
                             strNew += "Warning: " + FaultInfo.QualityLevel + " (" + FaultInfo.DescriptionCode + ") " + FaultInfo.Description + "\n";
                         }
@@ -1170,7 +1168,7 @@ namespace WinLohnBrowser
                         else if (!MainInfo.StatusResponseList[0].SalaryStatusResponse.JobFinished)
                         {
                             strNew += "In Bearbeitung (ValidityPlausibilityChecking)";
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
                         
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.InstIDRef].Value = "#Distributor";
@@ -1213,8 +1211,8 @@ namespace WinLohnBrowser
         private void AddRowAndStdInfos(DataGridView ShowGrid)
         {
             ShowGrid.Rows.Add();
-            if (ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[0].Value == null)
-                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[0].Value = _imageList.Images[1];
+            if (ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value == null)
+                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.GrueneHackenOK];
 
             if (MainInfo.RequestType == 7)
             {
@@ -1255,7 +1253,7 @@ namespace WinLohnBrowser
 
                     AddRowAndStdInfos(ShowGrid);
                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Quittung].Value = "In Bearbeitung (ValidityPlausibilityChecking)";
-                    ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                    ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.InstIDRef].Value = "#Distributor";
 
                     return;
@@ -1301,7 +1299,7 @@ namespace WinLohnBrowser
 
                             }
 
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1319,7 +1317,7 @@ namespace WinLohnBrowser
 
                     AddRowAndStdInfos(ShowGrid);
                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Quittung].Value = "In Bearbeitung (ValidityPlausibilityChecking)";
-                    ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                    ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.InstIDRef].Value = "#Distributor";
 
                     return;
@@ -1366,7 +1364,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1404,7 +1402,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1439,7 +1437,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1475,7 +1473,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1513,7 +1511,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1560,7 +1558,7 @@ namespace WinLohnBrowser
                             strNew = GetErrorResponseMessage((ErrorResponseType)TaxArray[i].Item);
                             if (string.IsNullOrEmpty(strNew)) strNew = "ERROR! (PlausibleNotifications.JobState.Tax)";
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1597,7 +1595,7 @@ namespace WinLohnBrowser
                                 if (string.IsNullOrEmpty(strNew)) strNew = "ERROR! (PlausibleNotifications.JobState.TaxAtSource)";
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1635,7 +1633,7 @@ namespace WinLohnBrowser
                                 
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1672,7 +1670,7 @@ namespace WinLohnBrowser
                                 if (string.IsNullOrEmpty(strNew)) strNew = "ERROR! (PlausibleNotifications.JobState.UVGZLAAC)";
                             }
                             
-                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                         }
 
                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
@@ -1832,12 +1830,12 @@ namespace WinLohnBrowser
                                         else if (ProcPers == ProcessType.Manual)
                                         {
                                             strNew += "Manuell";
-                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[0];
+                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                         }
                                         else if (ProcPers == ProcessType.Rejected)
                                         {
                                             strNew += "Abgelehnt ";
-                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                                         }
 
                                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew + "\n" + DetailDate;
@@ -1982,17 +1980,17 @@ namespace WinLohnBrowser
                                         }
                                         else if (ItemC00[j00] == ItemsChoiceType2.ValidityIsUnkown)
                                         {
-                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[0];
+                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "UNBEKANNT.\n";
                                         }
                                         else if (ItemC00[j00] == ItemsChoiceType2.BVGLPPCodeMissing)
                                         {
-                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[0];
+                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "BVG-Code fehlend.\n";
                                         }
                                         else if (ItemC00[j00] == ItemsChoiceType2.ContributionNotAvailable)
                                         {
-                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[0];
+                                            ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "Beitrag nicht verfügbar.\n";
                                         }
                                     }
@@ -2011,7 +2009,7 @@ namespace WinLohnBrowser
 
                                 AddRowAndStdInfos(ShowGrid);
                                 strNew += "VERMISST:" + "\n";
-                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                      
                                 ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.PersonalNr].Value = 
                                     CvtObjToString(BVGLPP.Staff.Missing[j0].SocialInsuranceIdentification.Item);
@@ -2030,7 +2028,7 @@ namespace WinLohnBrowser
 
                                 AddRowAndStdInfos(ShowGrid);
                                 strNew += "UNBEKANNT:" + "\n";
-                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                                 
                                 ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.PersonalNr].Value =
                                     CvtObjToString(BVGLPP.Staff.Unknown[j0].SocialInsuranceIdentification.Item);
@@ -2910,7 +2908,7 @@ namespace WinLohnBrowser
 
                                 AddRowAndStdInfos(ShowGrid);
                                 strNew += "VERMISST:" + "\n";
-                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                                 
                                 SocialNr = "";
                                 if (BVGLPP.Staff.Missing[j0].SocialInsuranceIdentification.Item.GetType() == typeof(string))
@@ -2930,7 +2928,7 @@ namespace WinLohnBrowser
 
                                 AddRowAndStdInfos(ShowGrid);
                                 strNew += "UNBEKANNT:" + "\n";
-                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[5];
+                                ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.RotesX];
                                 
                                 SocialNr = "";
                                 if (BVGLPP.Staff.Unknown[j0].SocialInsuranceIdentification.Item.GetType() == typeof(string))
