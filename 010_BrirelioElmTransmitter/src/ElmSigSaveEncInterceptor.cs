@@ -195,7 +195,7 @@ namespace Brirelio.Elm.Transmitter
 			XmlNamespaceManager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
 			XmlNamespaceManager.AddNamespace("soapenc", "http://schemas.xmlsoap.org/soap/encoding/");
 			XmlNamespaceManager.AddNamespace("e", "http://www.w3.org/2001/04/xmlenc#");
-			XmlNamespaceManager.AddNamespace("sdst", "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationServiceTypes");
+			XmlNamespaceManager.AddNamespace("sdst", ElmUtils.NamespaceServiceTypes);
 
 			XmlNode envelopedKeyXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:EncryptedKey", XmlNamespaceManager);
 			Boolean isEncrypted = true;

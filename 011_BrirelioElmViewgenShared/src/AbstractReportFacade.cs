@@ -40,9 +40,9 @@ namespace Brirelio.Elm.Viewgen.Shared
             {
                 /* Namespaces zum Testen */
                 var namespaces = new XmlNamespaceManager(vd.NameTable);
-                namespaces.AddNamespace("sd22", "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclaration");
-                namespaces.AddNamespace("sd30", "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclaration");
-                namespaces.AddNamespace("sd40", "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration");
+                namespaces.AddNamespace(Constants.PREFIX_SD22, Constants.NS_SD_V22);
+                namespaces.AddNamespace(Constants.PREFIX_SD30, Constants.NS_SD_V30);
+                namespaces.AddNamespace(Constants.PREFIX_SD40, Constants.NS_SD_V40);
 
                 /* Testpattern */
                 var xml30TestPattern = ".//sd30:" + GetTestPattern();

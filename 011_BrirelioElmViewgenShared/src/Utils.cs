@@ -310,7 +310,7 @@ namespace Brirelio.Elm.Viewgen.Shared
         }
 
 		public static String GetTempDirectory() {        
-			return System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData)+"/Viewgen/temp";	
+			return System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData)+Constants.VIEWGEN_TEMP_DIR;	
 		}
 
         public static TextWriter GetLoggingObject(TextWriter logger) {

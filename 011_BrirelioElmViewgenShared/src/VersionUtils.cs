@@ -18,7 +18,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 			switch(version)
 			{
 				case Version.NS20051002:
-					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclarationServiceTypes";
+					return Constants.NS_SDST_V22;
 				case Version.NS20090803:
 					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclarationServiceTypes";
 				case Version.NS20130514:
@@ -33,11 +33,11 @@ namespace Brirelio.Elm.Viewgen.Shared
 			switch(version)
 			{
 				case Version.NS20051002:
-					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclarationContainer";
+					return Constants.NS_SDC_V22;
 				case Version.NS20090803:
-					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclarationContainer";
+					return Constants.NS_SDC_V30;
 				case Version.NS20130514:
-					return "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclarationContainer";
+					return Constants.NS_SDC_V40;
 				default:
 					return null;
 			}
@@ -48,11 +48,11 @@ namespace Brirelio.Elm.Viewgen.Shared
 			switch(version)
 			{
 				case Version.NS20051002:
-					return "http://www.brirelio.ch/schema/sd/20051002/SalaryDeclaration";
+					return Constants.NS_SD_V22;
 				case Version.NS20090803:
-					return "http://www.brirelio.ch/schema/sd/20090803/SalaryDeclaration";
+					return Constants.NS_SD_V30;
 				case Version.NS20130514:
-					return "http://www.brirelio.ch/schema/sd/20130514/SalaryDeclaration";
+					return Constants.NS_SD_V40;
 				default:
 					return null;
 			}
@@ -61,7 +61,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 		public static string GetSalaryDeclarationTxABNS(Version version)
 		{
 			// One namespace serves every version; the argument is ignored.
-			return "http://www.brirelio.ch/schema/sd/20060201/SalaryDeclarationTxAB";			
+			return Constants.NS_TAX_V22;			
 		}
 
         public static string PackageFromVersion(Version version) {

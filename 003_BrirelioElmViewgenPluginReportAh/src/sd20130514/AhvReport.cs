@@ -83,7 +83,7 @@ namespace Brirelio.Elm.Viewgen.Plugin.Report.Ahv.sd20130514
 		public bool Specimen;
 		
 		[CommandLine.Option("t", "tempDir", Required=false, HelpText="Directory for temporary files (Default=User's default temporary directory)")]
-		public string TempDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "/Viewgen/temp";
+		public string TempDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + Constants.VIEWGEN_TEMP_DIR;
 	}
 
 	public class AhvReport: sd20051002.AhvReport
