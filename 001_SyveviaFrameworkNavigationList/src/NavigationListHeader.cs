@@ -28,11 +28,11 @@ namespace Syvevia.Framework.NavigationList
         public NavigationListHeader()
         {
             InitializeComponent();
-            this.Paint += new PaintEventHandler(NavigationListGroup_Paint);
-            this.Resize += new EventHandler(NavigationListGroup_Resize);
+            this.Paint += new PaintEventHandler(NavigationListHeader_Paint);
+            this.Resize += new EventHandler(NavigationListHeader_Resize);
         }
 
-        private void NavigationListGroup_Paint(object sender, PaintEventArgs e)
+        private void NavigationListHeader_Paint(object sender, PaintEventArgs e)
         {
             // The brush is built once from the header fore colour, so later changes to that colour
             // are not picked up by this brush.
@@ -91,7 +91,7 @@ namespace Syvevia.Framework.NavigationList
 
         }
 
-        private void NavigationListGroup_Resize(object sender, EventArgs e)
+        private void NavigationListHeader_Resize(object sender, EventArgs e)
         {
             MeasureAndAutoSize();
         }
