@@ -19,13 +19,13 @@ namespace XMLValidate
         {
             try
             {
-                XmlReaderSettings xml = new XmlReaderSettings();
-                xml.Schemas.Add(Namespace, Uri);
-                xml.ValidationType = ValidationType.Schema;
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.Schemas.Add(Namespace, Uri);
+                settings.ValidationType = ValidationType.Schema;
                 // The handler is attached before the reader is created, so every validation event
                 // goes to the report instead of raising an XmlSchemaException.
-                xml.ValidationEventHandler += new ValidationEventHandler(xmlSet_ValidationEventHandler);
-                XmlReader xmlReader = XmlReader.Create(XMLFile, xml);
+                settings.ValidationEventHandler += new ValidationEventHandler(settings_ValidationEventHandler);
+                XmlReader xmlReader = XmlReader.Create(XMLFile, settings);
 
                 xmlDoc = new XmlDocument();
                 xmlDoc.LoadXml(@"<?xml version=""1.0"" encoding=""utf-8""?><XMLValidate xmlns:xsi=""http://www.w3.org/2001/XMLSchema-instance"" />");
@@ -65,7 +65,7 @@ namespace XMLValidate
             }
         }
 
-        void xmlSet_ValidationEventHandler(object sender, ValidationEventArgs e)
+        void settings_ValidationEventHandler(object sender, ValidationEventArgs e)
         {
             Type t = sender.GetType();
             // Only reader events are recorded; events from other senders are dropped.
