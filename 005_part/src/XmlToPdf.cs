@@ -13,22 +13,22 @@ public class XmlToPdf : object
 {
 	public static void xmlToPDF(string xmlPath, string xslPath, Hashtable arguments, string destPdfPath)
 	{
-		File file = new File(xmlPath);
-		File file2 = new File(destPdfPath);
+		File xmlFile = new File(xmlPath);
+		File pdfFile = new File(destPdfPath);
 		try
 		{
 			FopFactory fopFactory = FopFactory.newInstance();
 			FOUserAgent fouserAgent = fopFactory.newFOUserAgent();
 			// The output file is opened before the stylesheet is loaded, so a bad stylesheet still
 			// leaves a created file behind.
-			FileOutputStream fileOutputStream = new FileOutputStream(file2);
+			FileOutputStream fileOutputStream = new FileOutputStream(pdfFile);
 			BufferedOutputStream bufferedOutputStream = new BufferedOutputStream(fileOutputStream);
 			try
 			{
 				Fop fop = fopFactory.newFop("application/pdf", fouserAgent, bufferedOutputStream);
 				TransformerFactory transformerFactory = TransformerFactory.newInstance();
-				File file3 = new File(xslPath);
-				Transformer transformer = transformerFactory.newTransformer(new StreamSource(file3.getAbsoluteFile()));
+				File xslFile = new File(xslPath);
+				Transformer transformer = transformerFactory.newTransformer(new StreamSource(xslFile.getAbsoluteFile()));
 				if (arguments != null)
 				{
 					Enumeration enumeration = arguments.keys();
@@ -36,12 +36,11 @@ public class XmlToPdf : object
 					{
 						// Keys are cast to string, so a non-string key throws and ends the
 						// process.
-						string text = (string)enumeration.nextElement();
-						object obj = arguments.get(text);
-						transformer.setParameter(text, obj);
+						string name = (string)enumeration.nextElement();
+						transformer.setParameter(name, arguments.get(name));
 					}
 				}
-				StreamSource xmlSource = new StreamSource(file);
+				StreamSource xmlSource = new StreamSource(xmlFile);
 				SAXResult outputTarget = new SAXResult(fop.getDefaultHandler());
 				transformer.transform(xmlSource, outputTarget);
 			}
@@ -56,9 +55,9 @@ public class XmlToPdf : object
 				bufferedOutputStream.close();
 			}
 		}
-		catch (System.Exception ex5)
+		catch (System.Exception ex)
 		{
-			Throwable.instancehelper_printStackTrace(ex5, java.lang.System.err);
+			Throwable.instancehelper_printStackTrace(ex, java.lang.System.err);
 			java.lang.System.exit(-1);
 		}
 	}
