@@ -48,38 +48,38 @@ namespace WinLohnBrowser
         /// <summary>
         /// Adds the rounded amounts of one salary entry to the running total of its institution.
         /// </summary>
-        private void sumTotalAHV(AHVTotalType tot, AHVAVSSalaryType total)
+        private void sumTotalAHV(AHVTotalType tot, AHVAVSSalaryType salary)
         {
             tot.Total.institutionIDRef = tot.InstitutionId;
 
-            tot.Total.TotalAHVAVSIncomes = tot.Total.TotalAHVAVSIncomes + Convert.ToDecimal(total.AHVAVSIncome.ToString("0.00"));
-            tot.Total.TotalAHVAVSOpen = tot.Total.TotalAHVAVSOpen + Convert.ToDecimal(total.AHVAVSOpen.ToString("0.00"));
-            tot.Total.TotalALVACIncomes = tot.Total.TotalALVACIncomes + Convert.ToDecimal(total.ALVACIncome.ToString("0.00"));
-            tot.Total.TotalALVACOpen = tot.Total.TotalALVACOpen + Convert.ToDecimal(total.ALVACOpen.ToString("0.00"));
-            tot.Total.TotalALVZACSIncomes = tot.Total.TotalALVZACSIncomes + Convert.ToDecimal(total.ALVZACSIncome.ToString("0.00"));
+            tot.Total.TotalAHVAVSIncomes = tot.Total.TotalAHVAVSIncomes + Convert.ToDecimal(salary.AHVAVSIncome.ToString("0.00"));
+            tot.Total.TotalAHVAVSOpen = tot.Total.TotalAHVAVSOpen + Convert.ToDecimal(salary.AHVAVSOpen.ToString("0.00"));
+            tot.Total.TotalALVACIncomes = tot.Total.TotalALVACIncomes + Convert.ToDecimal(salary.ALVACIncome.ToString("0.00"));
+            tot.Total.TotalALVACOpen = tot.Total.TotalALVACOpen + Convert.ToDecimal(salary.ALVACOpen.ToString("0.00"));
+            tot.Total.TotalALVZACSIncomes = tot.Total.TotalALVZACSIncomes + Convert.ToDecimal(salary.ALVZACSIncome.ToString("0.00"));
         }
 
         /// <summary>
         /// Keeps one total per institution ID. The first entry for an ID creates the total, and
         /// later entries are summed into it.
         /// </summary>
-        private void addTotalAHV(AHVAVSSalaryType total)
+        private void addTotalAHV(AHVAVSSalaryType salary)
         {
             foreach (AHVTotalType t in m_TotalAHV)
             {
-                if (t.InstitutionId == total.institutionIDRef)
+                if (t.InstitutionId == salary.institutionIDRef)
                 {
                     // Verbuchung schon da -> Summe Totales
-                    sumTotalAHV(t, total);
+                    sumTotalAHV(t, salary);
                     return;
                 }
             }
 
             AHVTotalType nt = new AHVTotalType();
             nt.Total = new AHVAVSTotalsType();
-            nt.InstitutionId = total.institutionIDRef;
+            nt.InstitutionId = salary.institutionIDRef;
             m_TotalAHV.Add(nt);
-            sumTotalAHV(nt, total);
+            sumTotalAHV(nt, salary);
         }
 
         public struct AHVPeriodType

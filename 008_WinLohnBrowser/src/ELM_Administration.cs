@@ -726,7 +726,7 @@ namespace WinLohnBrowser
             TreeNode tn1 = null;
             TreeNode tn2 = null;
             string msg = "";
-            ControlsMultiType[] TmpCtrlMultyType = null;
+            ControlsMultiType[] Addressees = null;
             int j;
 
             if (Request.Job.Addressees.AHVAVS != null)
@@ -737,14 +737,14 @@ namespace WinLohnBrowser
                     // strings.
                     msg = DB.GetTextMsg(30201, "AHV");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.AHVAVS;
+                    Addressees = Request.Job.Addressees.AHVAVS;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -753,14 +753,14 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30202, "FAK");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.FAKCAF;
+                    Addressees = Request.Job.Addressees.FAKCAF;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -769,14 +769,14 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30203, "UVG");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.UVGLAA;
+                    Addressees = Request.Job.Addressees.UVGLAA;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -785,14 +785,14 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30204, "UVGZ");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.UVGZLAAC;
+                    Addressees = Request.Job.Addressees.UVGZLAAC;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -801,14 +801,14 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30205, "KTG");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.KTGAMC;
+                    Addressees = Request.Job.Addressees.KTGAMC;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -817,14 +817,14 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30206, "BVG");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.BVGLPP;
+                    Addressees = Request.Job.Addressees.BVGLPP;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
                 }
 
@@ -833,15 +833,15 @@ namespace WinLohnBrowser
                 {
                     msg = DB.GetTextMsg(30207, "QST");
 
-                    TmpCtrlMultyType = Request.Job.Addressees.TaxAtSource;
+                    Addressees = Request.Job.Addressees.TaxAtSource;
                     tn1 = Root.Nodes.Add(msg, msg, (int)ELM_Administration.eImg.RequestResponse);
-                    tn1.Tag = TmpCtrlMultyType.Length;
+                    tn1.Tag = Addressees.Length;
 
-                    for (j = 0; j < TmpCtrlMultyType.Length; j++)
+                    for (j = 0; j < Addressees.Length; j++)
                     {
-                        tn2 = tn1.Nodes.Add(msg + "-IDRef", TmpCtrlMultyType[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
-                        tn2.Tag = TmpCtrlMultyType[j].institutionIDRef;
+                        tn2 = tn1.Nodes.Add(msg + "-IDRef", Addressees[j].institutionIDRef, (int)ELM_Administration.eImg.RequestResponse);
+                        tn2.Tag = Addressees[j].institutionIDRef;
+                        tn2.Tag = Addressees[j].institutionIDRef;
                     }
 
                     
@@ -1925,70 +1925,70 @@ namespace WinLohnBrowser
                                 
                                 strNew += "\n";
 
-                                BVGLPPContributionType[] Stuff0 = BVGLPP.Staff.Identified[j0].Contributions;
-                                ItemsChoiceType2[] ItemC00;
+                                BVGLPPContributionType[] Contributions = BVGLPP.Staff.Identified[j0].Contributions;
+                                ItemsChoiceType2[] ItemNames;
 
                                 // An identified person without contributions gets no contribution
                                 // lines.
-                                for (int i00 = 0; Stuff0 != null && i00 < Stuff0.Length; i00++)
+                                for (int k = 0; Contributions != null && k < Contributions.Length; k++)
                                 {
-                                    if (Stuff0[i00].BVGLPPCode != null)
+                                    if (Contributions[k].BVGLPPCode != null)
                                     {
-                                        if (Stuff0[i00].BVGLPPCode.manualMutationRequiredFrom!=null)
-                                            strNew += "Manuelle Mutation erforderlich (wurde nicht verarbeitet!): " + Stuff0[i00].BVGLPPCode.manualMutationRequiredFrom + "\n";
-                                        if (Stuff0[i00].BVGLPPCode.automaticMutationPossibleFrom != null)
-                                            strNew += "Automatische Mutation möglich: " + Stuff0[i00].BVGLPPCode.automaticMutationPossibleFrom + "\n";
-                                        if (Stuff0[i00].BVGLPPCode.mappingFrom != null)
-                                            strNew += "Automatisch Mutation erfolgt / Abbildungsregel: " + Stuff0[i00].BVGLPPCode.mappingFrom + "\n";
-                                        if (Stuff0[i00].BVGLPPCode.automaticMutationProcessedFrom != null)
-                                            strNew += "Automatische Mutation erfolgt von: " + Stuff0[i00].BVGLPPCode.automaticMutationProcessedFrom + "\n";
-                                        if (Stuff0[i00].BVGLPPCode.Value != null)
-                                            strNew += "BVG-Code: " + Stuff0[i00].BVGLPPCode.Value + "\n";
+                                        if (Contributions[k].BVGLPPCode.manualMutationRequiredFrom!=null)
+                                            strNew += "Manuelle Mutation erforderlich (wurde nicht verarbeitet!): " + Contributions[k].BVGLPPCode.manualMutationRequiredFrom + "\n";
+                                        if (Contributions[k].BVGLPPCode.automaticMutationPossibleFrom != null)
+                                            strNew += "Automatische Mutation möglich: " + Contributions[k].BVGLPPCode.automaticMutationPossibleFrom + "\n";
+                                        if (Contributions[k].BVGLPPCode.mappingFrom != null)
+                                            strNew += "Automatisch Mutation erfolgt / Abbildungsregel: " + Contributions[k].BVGLPPCode.mappingFrom + "\n";
+                                        if (Contributions[k].BVGLPPCode.automaticMutationProcessedFrom != null)
+                                            strNew += "Automatische Mutation erfolgt von: " + Contributions[k].BVGLPPCode.automaticMutationProcessedFrom + "\n";
+                                        if (Contributions[k].BVGLPPCode.Value != null)
+                                            strNew += "BVG-Code: " + Contributions[k].BVGLPPCode.Value + "\n";
                                     }
 
                                     // When a contribution has no item list, its text so far is
                                     // written and the next contribution follows.
-                                    if (Stuff0[i00].Items == null || Stuff0[i00].ItemsElementName == null)
+                                    if (Contributions[k].Items == null || Contributions[k].ItemsElementName == null)
                                     {
                                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
                                         continue;
                                     }
 
-                                    ItemC00 = Stuff0[i00].ItemsElementName;
+                                    ItemNames = Contributions[k].ItemsElementName;
 
-                                    for (int j00 = 0; j00 < ItemC00.Length; j00++)
+                                    for (int x = 0; x < ItemNames.Length; x++)
                                     {
-                                        if (ItemC00[j00] == ItemsChoiceType2.EmployerContribution)
+                                        if (ItemNames[x] == ItemsChoiceType2.EmployerContribution)
                                         {
-                                            if (Stuff0[i00].Items[j00].GetType() == typeof(decimal))
-                                                strNew += "Arbeitgeberbeitrag: " + ((decimal)Stuff0[i00].Items[j00]).ToString("C") + "\n";
+                                            if (Contributions[k].Items[x].GetType() == typeof(decimal))
+                                                strNew += "Arbeitgeberbeitrag: " + ((decimal)Contributions[k].Items[x]).ToString("C") + "\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.EmployeeContribution)
+                                        else if (ItemNames[x] == ItemsChoiceType2.EmployeeContribution)
                                         {
-                                            if (Stuff0[i00].Items[j00].GetType() == typeof(decimal))
-                                                strNew += "Arbeitnehmerbeitrag: " + ((decimal)Stuff0[i00].Items[j00]).ToString("C") + "\n";
+                                            if (Contributions[k].Items[x].GetType() == typeof(decimal))
+                                                strNew += "Arbeitnehmerbeitrag: " + ((decimal)Contributions[k].Items[x]).ToString("C") + "\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.BVGLPPContributionPercentageSharedByThirdParty)
+                                        else if (ItemNames[x] == ItemsChoiceType2.BVGLPPContributionPercentageSharedByThirdParty)
                                         {
-                                            if (Stuff0[i00].Items[j00].GetType() == typeof(decimal))
-                                                strNew += "Beitrag durch Dritte: " + ((decimal)Stuff0[i00].Items[j00]).ToString("C") + "\n";
+                                            if (Contributions[k].Items[x].GetType() == typeof(decimal))
+                                                strNew += "Beitrag durch Dritte: " + ((decimal)Contributions[k].Items[x]).ToString("C") + "\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.ValidAsOf)
+                                        else if (ItemNames[x] == ItemsChoiceType2.ValidAsOf)
                                         {
-                                            if (Stuff0[i00].Items[j00].GetType() == typeof(DateTime))
-                                                strNew += "Gültig ab: " + ((DateTime)Stuff0[i00].Items[j00]).ToShortDateString() + "\n";
+                                            if (Contributions[k].Items[x].GetType() == typeof(DateTime))
+                                                strNew += "Gültig ab: " + ((DateTime)Contributions[k].Items[x]).ToShortDateString() + "\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.ValidityIsUnkown)
+                                        else if (ItemNames[x] == ItemsChoiceType2.ValidityIsUnkown)
                                         {
                                             ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "UNBEKANNT.\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.BVGLPPCodeMissing)
+                                        else if (ItemNames[x] == ItemsChoiceType2.BVGLPPCodeMissing)
                                         {
                                             ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "BVG-Code fehlend.\n";
                                         }
-                                        else if (ItemC00[j00] == ItemsChoiceType2.ContributionNotAvailable)
+                                        else if (ItemNames[x] == ItemsChoiceType2.ContributionNotAvailable)
                                         {
                                             ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Status].Value = _imageList.Images[(int)eImg.Fragezeichen];
                                             strNew += "Beitrag nicht verfügbar.\n";

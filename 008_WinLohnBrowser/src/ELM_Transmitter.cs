@@ -767,14 +767,14 @@ namespace WinLohnBrowser
         {
             // The config file is looked up on every call. If it is missing, every key reads as
             // empty, which later makes ChooseAllCertificate open the certificate dialogs.
-            string ELM_Transmitter = Program.m_ProgramDataSageDataConfigLohn + "\\" + "ELM_Transmitter.Config";
-            if (!File.Exists(ELM_Transmitter)) return "";
+            string ConfigFile = Program.m_ProgramDataSageDataConfigLohn + "\\" + "ELM_Transmitter.Config";
+            if (!File.Exists(ConfigFile)) return "";
 
             string line = "";
             string RetValue = "";
             List<string> list = new List<string>();
 
-            System.IO.StreamReader file = new System.IO.StreamReader(ELM_Transmitter);
+            System.IO.StreamReader file = new System.IO.StreamReader(ConfigFile);
             while ((line = file.ReadLine()) != null)
             {
                 list.Add(line);
@@ -802,19 +802,19 @@ namespace WinLohnBrowser
 
         public void SetAppSetting(string Key, string Value)
         {
-            string ELM_Transmitter = Program.m_ProgramDataSageDataConfigLohn + "\\" + "ELM_Transmitter.Config";
-            if (!File.Exists(ELM_Transmitter))
+            string ConfigFile = Program.m_ProgramDataSageDataConfigLohn + "\\" + "ELM_Transmitter.Config";
+            if (!File.Exists(ConfigFile))
             {
                 // If the config file is missing, an empty one is created first so the read step
                 // below can open it.
-                FileStream fsNew = File.OpenWrite(ELM_Transmitter);
+                FileStream fsNew = File.OpenWrite(ConfigFile);
                 fsNew.Close();
             }
 
             string line = "";
             List<string> list = new List<string>();
 
-            System.IO.StreamReader file = new System.IO.StreamReader(ELM_Transmitter);
+            System.IO.StreamReader file = new System.IO.StreamReader(ConfigFile);
             while ((line = file.ReadLine()) != null)
             {
                 list.Add(line);
@@ -846,7 +846,7 @@ namespace WinLohnBrowser
 
             // The whole file is rewritten from the in-memory list, including lines that never
             // matched the key pattern.
-            System.IO.StreamWriter fileNew = new System.IO.StreamWriter(ELM_Transmitter);
+            System.IO.StreamWriter fileNew = new System.IO.StreamWriter(ConfigFile);
             for (int i = 0; i < list.Count(); i++)
             {
                 fileNew.WriteLine(list[i]);
@@ -1179,9 +1179,9 @@ namespace WinLohnBrowser
             XmlNode childNode = doc.CreateNode(XmlNodeType.Element, "JobKeyResponsed", "JobKeyResponsed");
             docNode.AppendChild(childNode);
 
-            XmlElement EduPkt = doc.CreateElement("JobKey");
-            EduPkt.InnerText = JobKey;
-            childNode.AppendChild(EduPkt);
+            XmlElement JobKeyElement = doc.CreateElement("JobKey");
+            JobKeyElement.InnerText = JobKey;
+            childNode.AppendChild(JobKeyElement);
             
             doc.Save(xmlFile);
         }
@@ -1202,7 +1202,7 @@ namespace WinLohnBrowser
             PlausibleNotificationsType State = (PlausibleNotificationsType)Response.PlausibilityState.Item;
             SuccessResponseType SR = null;
             int i = 0;
-            XmlElement EduPkt = null;
+            XmlElement JobStateElement = null;
 
             XmlNode childNode = doc.CreateNode(XmlNodeType.Element, "JobStateCompletionAndResult", "JobStateCompletionAndResult");
             docNode.AppendChild(childNode);
@@ -1211,30 +1211,30 @@ namespace WinLohnBrowser
             {
                 SR = (SuccessResponseType)((WorkingStateType)State.JobState.AHVAVS[i]).Item;
 
-                EduPkt = doc.CreateElement("JobState_AHVAVS", "JobState_AHVAVS");
-                AppendTextElement(EduPkt, "Institution", State.JobState.AHVAVS[i].institutionIDRef);
-                AppendTextElement(EduPkt, "Key", SR.CompletionAndResult.Credentials.Key);
-                AppendTextElement(EduPkt, "Password", SR.CompletionAndResult.Credentials.Password);
-                AppendTextElement(EduPkt, "Url", SR.CompletionAndResult.Completion.Url);
+                JobStateElement = doc.CreateElement("JobState_AHVAVS", "JobState_AHVAVS");
+                AppendTextElement(JobStateElement, "Institution", State.JobState.AHVAVS[i].institutionIDRef);
+                AppendTextElement(JobStateElement, "Key", SR.CompletionAndResult.Credentials.Key);
+                AppendTextElement(JobStateElement, "Password", SR.CompletionAndResult.Credentials.Password);
+                AppendTextElement(JobStateElement, "Url", SR.CompletionAndResult.Completion.Url);
                 // Expiry is stored as local short date plus short time, so its format follows the
                 // current culture.
-                AppendTextElement(EduPkt, "ExpiryDate", SR.CompletionAndResult.Completion.ExpiryDate.ToShortDateString() + " " + SR.CompletionAndResult.Completion.ExpiryDate.ToShortTimeString());
-                AppendTextElement(EduPkt, "Status", "");
-                childNode.AppendChild(EduPkt);
+                AppendTextElement(JobStateElement, "ExpiryDate", SR.CompletionAndResult.Completion.ExpiryDate.ToShortDateString() + " " + SR.CompletionAndResult.Completion.ExpiryDate.ToShortTimeString());
+                AppendTextElement(JobStateElement, "Status", "");
+                childNode.AppendChild(JobStateElement);
             }
 
             for (i = 0; (State.JobState.BVGLPP != null && i < State.JobState.BVGLPP.Length); i++)
             {
                 SR = (SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item;
 
-                EduPkt = doc.CreateElement("JobState_BVGLPP", "JobState_BVGLPP");
-                AppendTextElement(EduPkt, "Institution", State.JobState.BVGLPP[i].institutionIDRef);
-                AppendTextElement(EduPkt, "Key", SR.CompletionAndResult.Credentials.Key);
-                AppendTextElement(EduPkt, "Password", SR.CompletionAndResult.Credentials.Password);
-                AppendTextElement(EduPkt, "Url", SR.CompletionAndResult.Completion.Url);
-                AppendTextElement(EduPkt, "ExpiryDate", SR.CompletionAndResult.Completion.ExpiryDate.ToShortDateString() + " " + SR.CompletionAndResult.Completion.ExpiryDate.ToShortTimeString());
-                AppendTextElement(EduPkt, "Status", "");
-                childNode.AppendChild(EduPkt);
+                JobStateElement = doc.CreateElement("JobState_BVGLPP", "JobState_BVGLPP");
+                AppendTextElement(JobStateElement, "Institution", State.JobState.BVGLPP[i].institutionIDRef);
+                AppendTextElement(JobStateElement, "Key", SR.CompletionAndResult.Credentials.Key);
+                AppendTextElement(JobStateElement, "Password", SR.CompletionAndResult.Credentials.Password);
+                AppendTextElement(JobStateElement, "Url", SR.CompletionAndResult.Completion.Url);
+                AppendTextElement(JobStateElement, "ExpiryDate", SR.CompletionAndResult.Completion.ExpiryDate.ToShortDateString() + " " + SR.CompletionAndResult.Completion.ExpiryDate.ToShortTimeString());
+                AppendTextElement(JobStateElement, "Status", "");
+                childNode.AppendChild(JobStateElement);
             }
 
             for (i = 0; (State.JobState.FAKCAF != null && i < State.JobState.FAKCAF.Length); i++)
@@ -1393,18 +1393,18 @@ namespace WinLohnBrowser
             XmlDocument doc4 = new XmlDocument();
             doc4.Load(memoryStream4);
 
-            XmlDocument ResruktDoc = new XmlDocument();
-            XmlDeclaration Decl = ResruktDoc.CreateXmlDeclaration("1.0", "utf-8", null);
-            ResruktDoc.AppendChild(Decl);
-            XmlElement SalaryDeclarationElement = ResruktDoc.CreateElement("DeclareSalary", DBclass.NamespaceURI_DeclarationServiceTypes);
+            XmlDocument ResultDoc = new XmlDocument();
+            XmlDeclaration Decl = ResultDoc.CreateXmlDeclaration("1.0", "utf-8", null);
+            ResultDoc.AppendChild(Decl);
+            XmlElement SalaryDeclarationElement = ResultDoc.CreateElement("DeclareSalary", DBclass.NamespaceURI_DeclarationServiceTypes);
             SalaryDeclarationElement.SetAttribute("xmlns:sd", DBclass.NamespaceURI_Declaration);
             SalaryDeclarationElement.SetAttribute("xmlns:ct", DBclass.NamespaceURI_DeclarationContainer);
-            ResruktDoc.AppendChild(SalaryDeclarationElement);
+            ResultDoc.AppendChild(SalaryDeclarationElement);
             
-            XmlNode node1 = ResruktDoc.ImportNode(doc1.DocumentElement, true);
+            XmlNode node1 = ResultDoc.ImportNode(doc1.DocumentElement, true);
             SalaryDeclarationElement.AppendChild(node1);
 
-            XmlNode node2 = ResruktDoc.ImportNode(doc2.DocumentElement, true);
+            XmlNode node2 = ResultDoc.ImportNode(doc2.DocumentElement, true);
             SalaryDeclarationElement.AppendChild(node2);
 
             XmlNode node3;
@@ -1412,11 +1412,11 @@ namespace WinLohnBrowser
             // is set.
             if (Request.Substitution != null)
             {
-                node3 = ResruktDoc.ImportNode(doc3.DocumentElement, true);
+                node3 = ResultDoc.ImportNode(doc3.DocumentElement, true);
                 SalaryDeclarationElement.AppendChild(node3);
             }
 
-            XmlNode node4 = ResruktDoc.ImportNode(doc4.DocumentElement, true);
+            XmlNode node4 = ResultDoc.ImportNode(doc4.DocumentElement, true);
             SalaryDeclarationElement.AppendChild(node4);
 
             try
@@ -1424,7 +1424,7 @@ namespace WinLohnBrowser
                 StreamWriter writer = File.CreateText(xmlFile);
                 // The whole document is written as a single line. The success message still
                 // appears if the folder does not exist.
-                writer.WriteLine(ResruktDoc.OuterXml);
+                writer.WriteLine(ResultDoc.OuterXml);
                 writer.Close();
             }
             catch (System.IO.DirectoryNotFoundException)
