@@ -152,20 +152,20 @@ namespace Brirelio.Elm.Transmitter
 				responseDoc.Load(readStream);
 
 				// create name space manager to search in elements with xmlns
-				XmlNamespaceManager XmlNamespaceManager = new XmlNamespaceManager(responseDoc.NameTable);
-				XmlNamespaceManager.AddNamespace("wsse", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-				XmlNamespaceManager.AddNamespace("soapenv", "http://schemas.xmlsoap.org/soap/envelope/");
-				XmlNamespaceManager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
-				XmlNamespaceManager.AddNamespace("soapenc", "http://schemas.xmlsoap.org/soap/encoding/");
-				XmlNamespaceManager.AddNamespace("e", "http://www.w3.org/2001/04/xmlenc#");
+				XmlNamespaceManager namespaceManager = new XmlNamespaceManager(responseDoc.NameTable);
+				namespaceManager.AddNamespace("wsse", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+				namespaceManager.AddNamespace("soapenv", "http://schemas.xmlsoap.org/soap/envelope/");
+				namespaceManager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
+				namespaceManager.AddNamespace("soapenc", "http://schemas.xmlsoap.org/soap/encoding/");
+				namespaceManager.AddNamespace("e", "http://www.w3.org/2001/04/xmlenc#");
 
 				// get the node with the value in KeyIdentifier
-				XmlNode keyIdentifierXmlNode = responseDoc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:EncryptedKey/ds:KeyInfo", XmlNamespaceManager);
+				XmlNode keyIdentifierXmlNode = responseDoc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:EncryptedKey/ds:KeyInfo", namespaceManager);
 				// if there is a Encrytption key then we must set the key identifier with an identifing x509 data
 				if (keyIdentifierXmlNode != null)
 				{
-					XmlNode securityTokenReferenceXmlElement = keyIdentifierXmlNode.SelectSingleNode("wsse:SecurityTokenReference", XmlNamespaceManager);
-					XmlNode keyIdXmlNode = securityTokenReferenceXmlElement.SelectSingleNode("wsse:KeyIdentifier", XmlNamespaceManager);
+					XmlNode securityTokenReferenceXmlElement = keyIdentifierXmlNode.SelectSingleNode("wsse:SecurityTokenReference", namespaceManager);
+					XmlNode keyIdXmlNode = securityTokenReferenceXmlElement.SelectSingleNode("wsse:KeyIdentifier", namespaceManager);
 
 					XmlElement x509DataXmlElement = responseDoc.CreateElement("ds", "X509Data", "http://www.w3.org/2000/09/xmldsig#");
 					XmlElement x509IssuerSerialXmlElement = responseDoc.CreateElement("ds", "X509IssuerSerial", "http://www.w3.org/2000/09/xmldsig#");
@@ -189,28 +189,28 @@ namespace Brirelio.Elm.Transmitter
 
 		private void testSOAPFault(XmlDocument doc)
 		{
-			XmlNamespaceManager XmlNamespaceManager = new XmlNamespaceManager(doc.NameTable);
-			XmlNamespaceManager.AddNamespace("wsse", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
-			XmlNamespaceManager.AddNamespace("soapenv", "http://schemas.xmlsoap.org/soap/envelope/");
-			XmlNamespaceManager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
-			XmlNamespaceManager.AddNamespace("soapenc", "http://schemas.xmlsoap.org/soap/encoding/");
-			XmlNamespaceManager.AddNamespace("e", "http://www.w3.org/2001/04/xmlenc#");
-			XmlNamespaceManager.AddNamespace("sdst", ElmUtils.NamespaceServiceTypes);
+			XmlNamespaceManager namespaceManager = new XmlNamespaceManager(doc.NameTable);
+			namespaceManager.AddNamespace("wsse", "http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd");
+			namespaceManager.AddNamespace("soapenv", "http://schemas.xmlsoap.org/soap/envelope/");
+			namespaceManager.AddNamespace("ds", "http://www.w3.org/2000/09/xmldsig#");
+			namespaceManager.AddNamespace("soapenc", "http://schemas.xmlsoap.org/soap/encoding/");
+			namespaceManager.AddNamespace("e", "http://www.w3.org/2001/04/xmlenc#");
+			namespaceManager.AddNamespace("sdst", ElmUtils.NamespaceServiceTypes);
 
-			XmlNode envelopedKeyXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:EncryptedKey", XmlNamespaceManager);
+			XmlNode envelopedKeyXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:EncryptedKey", namespaceManager);
 			Boolean isEncrypted = true;
 
 			if (envelopedKeyXmlNode != null)
 			{
 				// only keep x509data element as child of keyinfo element, security token element is not needed anymore
-				XmlNode x509DataXmlNode = envelopedKeyXmlNode.SelectSingleNode(".//ds:X509Data", XmlNamespaceManager);
+				XmlNode x509DataXmlNode = envelopedKeyXmlNode.SelectSingleNode(".//ds:X509Data", namespaceManager);
 				XmlNode keyInfoXmlNode = x509DataXmlNode.ParentNode.ParentNode;
 				keyInfoXmlNode.RemoveAll();
 				keyInfoXmlNode.AppendChild(x509DataXmlNode);
 
 				// decrypt Body
 				// get encrypted body (encrypteddata element)
-				XmlNode encryptedBodyXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Body/e:EncryptedData", XmlNamespaceManager);
+				XmlNode encryptedBodyXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Body/e:EncryptedData", namespaceManager);
 
 				if (encryptedBodyXmlNode != null)
 				{
@@ -223,32 +223,32 @@ namespace Brirelio.Elm.Transmitter
 					// decrypt 
 					EncryptedData encryptedData = new EncryptedData();
 					encryptedData.LoadXml((XmlElement)encryptedBodyXmlNode);
-					String alogrithm = encryptedData.EncryptionMethod.KeyAlgorithm;
-					SymmetricAlgorithm symmAlogrithem = null;
+					String algorithm = encryptedData.EncryptionMethod.KeyAlgorithm;
+					SymmetricAlgorithm symmetricAlgorithm = null;
 
-					if (alogrithm.Contains("aes"))
+					if (algorithm.Contains("aes"))
 					{
-						symmAlogrithem = SymmetricAlgorithm.Create("AES");
+						symmetricAlgorithm = SymmetricAlgorithm.Create("AES");
 					}
-					else if (alogrithm.Contains("tripledes"))
+					else if (algorithm.Contains("tripledes"))
 					{
-						symmAlogrithem = SymmetricAlgorithm.Create("TripleDES");
+						symmetricAlgorithm = SymmetricAlgorithm.Create("TripleDES");
 					}
 					else
 					{
 						throw new Exception("Illegal encryption algorithm");
 					}
-					symmAlogrithem.Key = key;
-					var decryptedInput = encryptedXml.DecryptData(encryptedData, symmAlogrithem);
+					symmetricAlgorithm.Key = key;
+					var decryptedInput = encryptedXml.DecryptData(encryptedData, symmetricAlgorithm);
 					encryptedXml.ReplaceData((XmlElement)encryptedBodyXmlNode, decryptedInput);
 				}
 
 				// remove encrypted key
-				XmlNode securityXmlElement = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security", XmlNamespaceManager);
+				XmlNode securityXmlElement = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security", namespaceManager);
 				securityXmlElement.RemoveChild(envelopedKeyXmlNode);
 
 				// remove reference list
-				XmlNode referenceListXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:ReferenceList", XmlNamespaceManager);
+				XmlNode referenceListXmlNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/e:ReferenceList", namespaceManager);
 				if (referenceListXmlNode != null)
 				{
 					securityXmlElement.RemoveChild(referenceListXmlNode); // removes Reference list
@@ -260,8 +260,8 @@ namespace Brirelio.Elm.Transmitter
 			}
 
 			// test if signature exists. if not then this is a soap fault message from asmx.net webservice
-			XmlNode signature = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/ds:Signature", XmlNamespaceManager);
-			XmlNode faultNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Body/soapenv:Fault/detail/sdst:SalaryDeclarationFault", XmlNamespaceManager);
+			XmlNode signature = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Header/wsse:Security/ds:Signature", namespaceManager);
+			XmlNode faultNode = doc.SelectSingleNode("/soapenv:Envelope/soapenv:Body/soapenv:Fault/detail/sdst:SalaryDeclarationFault", namespaceManager);
 			if (faultNode != null && signature == null)
 			{
 				SalaryDeclarationFaultType fault = ElmUtils.GetSalaryDeclarationFault(faultNode.OuterXml);
