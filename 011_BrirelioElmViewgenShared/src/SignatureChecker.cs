@@ -77,8 +77,8 @@ namespace Brirelio.Elm.Viewgen.Shared
 					// Get the current element of the enumerator and cast it into a KeyInfoNode
 					// The certificate is base64-encoded!
 					// inside the "BinarySecurityToken"
-					KeyInfoNode cert = (KeyInfoNode)enumerator.Current;
-					XmlElement kinXml = cert.Value;
+					KeyInfoNode keyInfoNode = (KeyInfoNode)enumerator.Current;
+					XmlElement kinXml = keyInfoNode.Value;
 					// check if node is "SecurityTokenReference" in Namespace "NS_WSSE"
 					if(kinXml.LocalName.Equals(SECURITYTOKENREFERENCE_ELEMENT) && kinXml.NamespaceURI.Equals(NS_SECEXT))
 					{

@@ -144,10 +144,10 @@ namespace Brirelio.Elm.Viewgen.Shared
 		    using(FileStream targetFile  = System.IO.File.OpenWrite(tempFilePath))
 		    {
 			    byte[] buffer = new byte[4096];
-			    int fPos = 0;
-			    while ((fPos = readStream.Read(buffer,0,buffer.Length)) > 0)
+			    int bytesRead = 0;
+			    while ((bytesRead = readStream.Read(buffer,0,buffer.Length)) > 0)
 			    {
-			        targetFile.Write(buffer,0,fPos);
+			        targetFile.Write(buffer,0,bytesRead);
 			    }
 				// The source stream is closed here, so callers must not reuse it.
 				readStream.Close();
@@ -249,12 +249,12 @@ namespace Brirelio.Elm.Viewgen.Shared
 			bool returnValue = true;
 			// Paths shorter than four characters throw here; a drive path like "C:/x" or a UNC
 			// prefix counts as absolute.
-			string network1 = path.Substring(1,3);
-			string network2 = path.Substring(0,2);
-			returnValue = returnValue && !network1.Contains(":/");
-			returnValue = returnValue && !network1.Contains(":\\");
-			returnValue = returnValue && !network2.Equals("\\\\");
-			returnValue = returnValue && !network2.Equals("//");
+			string driveSeparator = path.Substring(1,3);
+			string uncPrefix = path.Substring(0,2);
+			returnValue = returnValue && !driveSeparator.Contains(":/");
+			returnValue = returnValue && !driveSeparator.Contains(":\\");
+			returnValue = returnValue && !uncPrefix.Equals("\\\\");
+			returnValue = returnValue && !uncPrefix.Equals("//");
 			return returnValue;
 		}
 		
