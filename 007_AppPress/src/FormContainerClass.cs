@@ -108,9 +108,9 @@ namespace AppPress
             {
                 // Builds a fresh list on every read, so adding to the returned list does not
                 // change the field; assign the whole list back through the setter.
-                get { List<FormData> rs = this.GetFieldFormContainer(); List<FormData> retList = new List<FormData>(); foreach (FormData r in rs) retList.Add((FormData)r); return retList; }
+                get { List<FormData> rs = this.GetFieldFormContainer(); List<FormData> retList = new List<FormData>(); foreach (FormData r in rs) retList.Add(r); return retList; }
                 // A null value throws in the foreach before anything is stored.
-                set { List<FormData> ls = new List<FormData>(); foreach (FormData v in value) ls.Add((FormData)v); this.SetFieldFormContainer(ls); }
+                set { List<FormData> ls = new List<FormData>(); foreach (FormData v in value) ls.Add(v); this.SetFieldFormContainer(ls); }
             }
 
             new public FieldHiddenType Hidden

@@ -200,9 +200,9 @@ namespace AppPress
             {
                 // Returns a copy of the contained forms; changes to the list are only kept when
                 // assigned back through the setter.
-                get { List<FormData> rs = this.GetFieldFormContainer(); List<FormData> retList = new List<FormData>(); foreach (FormData r in rs) retList.Add((FormData)r); return retList; }
+                get { List<FormData> rs = this.GetFieldFormContainer(); List<FormData> retList = new List<FormData>(); foreach (FormData r in rs) retList.Add(r); return retList; }
                 // A null list throws in the foreach before SetFieldFormContainer is reached.
-                set { List<FormData> ls = new List<FormData>(); foreach (FormData v in value) ls.Add((FormData)v); this.SetFieldFormContainer(ls); }
+                set { List<FormData> ls = new List<FormData>(); foreach (FormData v in value) ls.Add(v); this.SetFieldFormContainer(ls); }
             }
 
             new public FieldHiddenType Hidden

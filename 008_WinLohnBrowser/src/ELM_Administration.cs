@@ -232,7 +232,7 @@ namespace WinLohnBrowser
             {
                 foreach (TreeNode node1 in ShowTree.Nodes)
                 {
-                    if ((string)node1.FullPath == SelText)
+                    if (node1.FullPath == SelText)
                     {
                         ShowTree.Focus();
                         ShowTree.SelectedNode = node1;
@@ -2301,7 +2301,7 @@ namespace WinLohnBrowser
 
                                 // The FAK receipt is an array with one entry per canton. All
                                 // cantons are added to one text in the same row.
-                                tnQuittChild = (TotalFAKCAFPerCantonType[])FAKC.FAKCAFQuittanceWithoutCompletion;
+                                tnQuittChild = FAKC.FAKCAFQuittanceWithoutCompletion;
                                 foreach (TotalFAKCAFPerCantonType FAKCQitt_loopVariable in tnQuittChild)
                                 {
                                     TotalFAKCAFPerCantonType FAKCQitt = FAKCQitt_loopVariable;
@@ -2392,7 +2392,7 @@ namespace WinLohnBrowser
 
                                 KTGAMCTotalsConsumerType tnQuittChild;
 
-                                tnQuittChild = (KTGAMCTotalsConsumerType)KTGA.KTGAMCQuittanceWithoutCompletion;
+                                tnQuittChild = KTGA.KTGAMCQuittanceWithoutCompletion;
 
                                 if (KTGA.Institution != null)
                                 {
@@ -2480,7 +2480,7 @@ namespace WinLohnBrowser
                             strNew = "";
                             AddRowAndStdInfos(ShowGrid);
 
-                            StatisticQuittanceType tnQuittChild = (StatisticQuittanceType)SADReg.StatisticQuittanceWithoutCompletion;
+                            StatisticQuittanceType tnQuittChild = SADReg.StatisticQuittanceWithoutCompletion;
 
                             strNew += "Number Of Person Tags: " + tnQuittChild.NumberOfPersonTags.ToString("0") + "\n";
 

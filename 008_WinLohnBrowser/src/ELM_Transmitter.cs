@@ -862,7 +862,7 @@ namespace WinLohnBrowser
         /// </summary>
         private static void showSalaryDeclarationFault(FaultException<SalaryDeclarationFaultType> sdFault)
         {
-            SalaryDeclarationFaultType sdFaultDetail = sdFault.Detail as SalaryDeclarationFaultType;
+            SalaryDeclarationFaultType sdFaultDetail = sdFault.Detail;
             StringBuilder sb = new StringBuilder();
 
             sb.AppendLine("FaultString: " + sdFault.Message);
@@ -1209,7 +1209,7 @@ namespace WinLohnBrowser
 
             for (i = 0; (State.JobState.AHVAVS != null && i < State.JobState.AHVAVS.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.AHVAVS[i]).Item;
+                SR = (SuccessResponseType)State.JobState.AHVAVS[i].Item;
 
                 JobStateElement = doc.CreateElement("JobState_AHVAVS", "JobState_AHVAVS");
                 AppendTextElement(JobStateElement, "Institution", State.JobState.AHVAVS[i].institutionIDRef);
@@ -1225,7 +1225,7 @@ namespace WinLohnBrowser
 
             for (i = 0; (State.JobState.BVGLPP != null && i < State.JobState.BVGLPP.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item;
+                SR = (SuccessResponseType)State.JobState.BVGLPP[i].Item;
 
                 JobStateElement = doc.CreateElement("JobState_BVGLPP", "JobState_BVGLPP");
                 AppendTextElement(JobStateElement, "Institution", State.JobState.BVGLPP[i].institutionIDRef);
@@ -1239,12 +1239,12 @@ namespace WinLohnBrowser
 
             for (i = 0; (State.JobState.FAKCAF != null && i < State.JobState.FAKCAF.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.FAKCAF[i]).Item;
+                SR = (SuccessResponseType)State.JobState.FAKCAF[i].Item;
             }
 
             for (i = 0; (State.JobState.KTGAMC != null && i < State.JobState.KTGAMC.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.KTGAMC[i]).Item;
+                SR = (SuccessResponseType)State.JobState.KTGAMC[i].Item;
             }
 
             if (State.JobState.Statistic != null)
@@ -1254,12 +1254,12 @@ namespace WinLohnBrowser
 
             for (i = 0; (State.JobState.UVGLAA != null && i < State.JobState.UVGLAA.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.UVGLAA[i]).Item;
+                SR = (SuccessResponseType)State.JobState.UVGLAA[i].Item;
             }
 
             for (i = 0; (State.JobState.UVGZLAAC != null && i < State.JobState.UVGZLAAC.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.UVGZLAAC[i]).Item;
+                SR = (SuccessResponseType)State.JobState.UVGZLAAC[i].Item;
             }
 
             doc.Save(xmlFile);
@@ -1312,7 +1312,7 @@ namespace WinLohnBrowser
             finally
             {
                 if (memoryStream != null)
-                    ((IDisposable)memoryStream).Dispose();
+                    memoryStream.Dispose();
             }
 
             return retNode;
@@ -1632,9 +1632,9 @@ namespace WinLohnBrowser
             for (i = 0; (NodeName == "AHV-IDRef" && State.JobState.AHVAVS != null && i < State.JobState.AHVAVS.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.AHVAVS[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.AHVAVS[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.AHVAVS[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.AHVAVS[i].Item;
                     InstitutionIDRef = State.JobState.AHVAVS[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1644,15 +1644,15 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.AHVAVS[i]).Item);
+                else ScanQuittungError(State.JobState.AHVAVS[i].Item);
             }
 
             for (i = 0; (NodeName == "BVG-IDRef" && State.JobState.BVGLPP != null && i < State.JobState.BVGLPP.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.BVGLPP[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.BVGLPP[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.BVGLPP[i].Item;
                     InstitutionIDRef = State.JobState.BVGLPP[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1662,15 +1662,15 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.BVGLPP[i]).Item);
+                else ScanQuittungError(State.JobState.BVGLPP[i].Item);
             }
 
             for (i = 0; (NodeName == "FAK-IDRef" && State.JobState.FAKCAF != null && i < State.JobState.FAKCAF.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.FAKCAF[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.FAKCAF[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.FAKCAF[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.FAKCAF[i].Item;
                     InstitutionIDRef = State.JobState.FAKCAF[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1680,15 +1680,15 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.FAKCAF[i]).Item);
+                else ScanQuittungError(State.JobState.FAKCAF[i].Item);
             }
 
             for (i = 0; (NodeName == "KTG-IDRef" && State.JobState.KTGAMC != null && i < State.JobState.KTGAMC.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.KTGAMC[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.KTGAMC[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.KTGAMC[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.KTGAMC[i].Item;
                     InstitutionIDRef = State.JobState.KTGAMC[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1698,7 +1698,7 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.KTGAMC[i]).Item);
+                else ScanQuittungError(State.JobState.KTGAMC[i].Item);
             }
 
             // Statistik nur einmal vorhanden. Für alle Institutionen. Keine Institutionen Ref-ID.
@@ -1729,9 +1729,9 @@ namespace WinLohnBrowser
             for (i = 0; (NodeName == "QST-IDRef" && State.JobState.TaxAtSource != null && i < State.JobState.TaxAtSource.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.TaxAtSource[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.TaxAtSource[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.TaxAtSource[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.TaxAtSource[i].Item;
                     InstitutionIDRef = State.JobState.TaxAtSource[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1741,15 +1741,15 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.TaxAtSource[i]).Item);
+                else ScanQuittungError(State.JobState.TaxAtSource[i].Item);
             }
 
             for (i = 0; (NodeName == "UVG-IDRef" && State.JobState.UVGLAA != null && i < State.JobState.UVGLAA.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.UVGLAA[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.UVGLAA[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.UVGLAA[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.UVGLAA[i].Item;
                     InstitutionIDRef = State.JobState.UVGLAA[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1759,15 +1759,15 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.UVGLAA[i]).Item);
+                else ScanQuittungError(State.JobState.UVGLAA[i].Item);
             }
 
             for (i = 0; (NodeName == "UVGZ-IDRef" && State.JobState.UVGZLAAC != null && i < State.JobState.UVGZLAAC.Length); i++)
             {
                 SR = null;
-                if (((WorkingStateType)State.JobState.UVGZLAAC[i]).Item.GetType() == typeof(SuccessResponseType))
+                if (State.JobState.UVGZLAAC[i].Item.GetType() == typeof(SuccessResponseType))
                 {
-                    SR = (SuccessResponseType)((WorkingStateType)State.JobState.UVGZLAAC[i]).Item;
+                    SR = (SuccessResponseType)State.JobState.UVGZLAAC[i].Item;
                     InstitutionIDRef = State.JobState.UVGZLAAC[i].institutionIDRef;
                     if (Institutions == "*;" || Institutions.Contains(InstitutionIDRef + ";"))
                     {
@@ -1777,7 +1777,7 @@ namespace WinLohnBrowser
                      }
                     }
                 }
-                else ScanQuittungError(((WorkingStateType)State.JobState.UVGZLAAC[i]).Item);
+                else ScanQuittungError(State.JobState.UVGZLAAC[i].Item);
             }
             return true;
         }
@@ -1918,13 +1918,13 @@ namespace WinLohnBrowser
                         AHVAVSIdentification.Institution.AKCCSubNumber = Request.SalaryDeclaration.Company.Institutions.AHVAVS[i].AKCCSubNumber;
                         AHVAVSIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.AHVAVS[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.AHVAVS[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.AHVAVS[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.AHVAVS[i]).Item);
+                            ScanQuittungError(State.JobState.AHVAVS[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.AHVAVS[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.AHVAVS[i].Item);
                             // Missing credentials skip this institution; the loop goes on with the
                             // next one.
                             if (SR == null) continue;
@@ -1963,13 +1963,13 @@ namespace WinLohnBrowser
                         BVGLPPIdentification.Institution.InsuranceID = Request.SalaryDeclaration.Company.Institutions.BVGLPP[i].InsuranceID;
                         BVGLPPIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.BVGLPP[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.BVGLPP[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.BVGLPP[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.BVGLPP[i]).Item);
+                            ScanQuittungError(State.JobState.BVGLPP[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.BVGLPP[i].Item);
                             if (SR == null) continue;
 
                             BVGLPPIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2003,13 +2003,13 @@ namespace WinLohnBrowser
                         FAKCAFIdentification.Institution.FAKCAFSubNumber = Request.SalaryDeclaration.Company.Institutions.FAKCAF[i].FAKCAFSubNumber;
                         FAKCAFIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.FAKCAF[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.FAKCAF[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.FAKCAF[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.FAKCAF[i]).Item);
+                            ScanQuittungError(State.JobState.FAKCAF[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.FAKCAF[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.FAKCAF[i].Item);
                             if (SR == null) continue;
 
                             FAKCAFIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2044,13 +2044,13 @@ namespace WinLohnBrowser
                         KTGAMCIdentification.Institution.InsuranceID = Request.SalaryDeclaration.Company.Institutions.KTGAMC[i].InsuranceID;
                         KTGAMCIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.KTGAMC[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.KTGAMC[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.KTGAMC[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.KTGAMC[i]).Item);
+                            ScanQuittungError(State.JobState.KTGAMC[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.KTGAMC[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.KTGAMC[i].Item);
                             if (SR == null) continue;
 
                             KTGAMCIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2122,13 +2122,13 @@ namespace WinLohnBrowser
                         UVGLAAIdentification.Institution.InsuranceID = Request.SalaryDeclaration.Company.Institutions.UVGLAA[i].InsuranceID;
                         UVGLAAIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.UVGLAA[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.UVGLAA[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.UVGLAA[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.UVGLAA[i]).Item);
+                            ScanQuittungError(State.JobState.UVGLAA[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.UVGLAA[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.UVGLAA[i].Item);
                             if (SR == null) continue;
 
                             UVGLAAIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2163,13 +2163,13 @@ namespace WinLohnBrowser
                         UVGZLAACIdentification.Institution.InsuranceID = Request.SalaryDeclaration.Company.Institutions.UVGZLAAC[i].InsuranceID;
                         UVGZLAACIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.UVGZLAAC[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.UVGZLAAC[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.UVGZLAAC[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.UVGZLAAC[i]).Item);
+                            ScanQuittungError(State.JobState.UVGZLAAC[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.UVGZLAAC[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.UVGZLAAC[i].Item);
                             if (SR == null) continue;
 
                             UVGZLAACIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2205,13 +2205,13 @@ namespace WinLohnBrowser
                         TaxAtSourceIdentification.Institution.PayrollUnit = Request.SalaryDeclaration.Company.Institutions.TaxAtSource[i].PayrollUnit;
                         TaxAtSourceIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.TaxAtSource[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.TaxAtSource[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.TaxAtSource[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.TaxAtSource[i]).Item);
+                            ScanQuittungError(State.JobState.TaxAtSource[i].Item);
                         }
                         else
                         {
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.TaxAtSource[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.TaxAtSource[i].Item);
                             if (SR == null) continue;
 
                             TaxAtSourceIdentification.Key = SR.CompletionAndResult.Credentials.Key;
@@ -2361,13 +2361,13 @@ namespace WinLohnBrowser
 
             for (i = 0; (State.JobState.AHVAVS != null && i < State.JobState.AHVAVS.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.AHVAVS[i]).Item;
+                SR = (SuccessResponseType)State.JobState.AHVAVS[i].Item;
                 Login_WebCompletionAufrufen(SR.CompletionAndResult.Completion.Url, SR.CompletionAndResult.Credentials.Key, SR.CompletionAndResult.Credentials.Password);
             }
 
             for (i = 0; (State.JobState.BVGLPP != null && i < State.JobState.BVGLPP.Length); i++)
             {
-                SR = (SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item;
+                SR = (SuccessResponseType)State.JobState.BVGLPP[i].Item;
                 Login_WebCompletionAufrufen(SR.CompletionAndResult.Completion.Url, SR.CompletionAndResult.Credentials.Key, SR.CompletionAndResult.Credentials.Password);
             }
 
@@ -2420,14 +2420,14 @@ namespace WinLohnBrowser
                         BVGLPPIdentification.Institution.InsuranceID = Request.SalaryDeclaration.Company.Institutions.BVGLPP[i].InsuranceID;
                         BVGLPPIdentification.Institution.Comment = Request.SalaryDeclaration.Company.Institutions.BVGLPP[i].Comment;
 
-                        if (((WorkingStateType)State.JobState.BVGLPP[i]).Item.GetType() != typeof(SuccessResponseType))
+                        if (State.JobState.BVGLPP[i].Item.GetType() != typeof(SuccessResponseType))
                         {
-                            ScanQuittungError(((WorkingStateType)State.JobState.BVGLPP[i]).Item);
+                            ScanQuittungError(State.JobState.BVGLPP[i].Item);
                         }
                         else
                         {
                             SR = null;
-                            SR = ValidateLoginInfos((SuccessResponseType)((WorkingStateType)State.JobState.BVGLPP[i]).Item);
+                            SR = ValidateLoginInfos((SuccessResponseType)State.JobState.BVGLPP[i].Item);
                             if (SR == null) continue;
 
                             BVGLPPIdentification.Key = SR.CompletionAndResult.Credentials.Key;

@@ -153,7 +153,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 				X509ChainElement element = elements[elements.Count-1];
 				// The last chain element is the root; with an intermediate the chain has three
 				// elements and index 2 is the root.
-				X509Certificate2 rootCertificate = (X509Certificate2)element.Certificate;
+				X509Certificate2 rootCertificate = element.Certificate;
 				var thumbprintRootCA = rootCertificate.Thumbprint;
 				if (thumbprintRootCA == null) {
 					throw new Exception("No Thumbprint found!");

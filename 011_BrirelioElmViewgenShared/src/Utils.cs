@@ -86,7 +86,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 						try {
 							// A parameter that fails to set is logged to the console and skipped;
 							// the transform still runs.
-							xslTrans.setParameter(key.ToString(), (object)value);
+							xslTrans.setParameter(key.ToString(), value);
 						} catch(System.Exception exception) {
 							System.Console.WriteLine(exception.Message);
 						}
