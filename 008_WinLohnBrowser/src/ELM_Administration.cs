@@ -1700,16 +1700,14 @@ namespace WinLohnBrowser
             bool InfoFound = false;
 
 
-            ResultList ResultResponses = null;
 
 
             if (_Tr.SelectedNode.Name == "AHV-IDRef" && MainInfo.SalaryRequest.Job.Addressees.AHVAVS != null)
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(AHVAVSSalaryResultType) ||
                     ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(AHVAVSReducedSalaryResultType))
@@ -1858,9 +1856,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(BVGLPPSalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(BVGLPPReducedSalaryResultType))
@@ -2051,9 +2048,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(UVGLAASalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(UVGLAAReducedSalaryResultType))
@@ -2149,9 +2145,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(UVGZLAACSalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(UVGZLAACReducedSalaryResultType))
@@ -2238,9 +2233,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(FAKCAFSalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(FAKCAFReducedSalaryResultType))
@@ -2333,9 +2327,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(KTGAMCSalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(KTGAMCReducedSalaryResultType))
@@ -2429,9 +2422,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(StatisticSalaryResultType) ||
                     ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(StatisticReducedSalaryResultType))
@@ -2496,9 +2488,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponse_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultResponses = ResultResponse_loopVariable;
 
                     if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(TaxAtSourceSalaryResultType) ||
                         ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(TaxAtSourceReducedSalaryResultType))
@@ -2672,7 +2663,7 @@ namespace WinLohnBrowser
                             } //foreach (object oif0 in TaxSrcTaxRs.Items) 
                         } // if (InfoFound && TaxSrcTaxRs !=null && TaxSrcTaxRs.Items != null && TaxSrcTaxRs.Items.Length > 0) 
                     } //if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(TaxAtSourceSalaryResultType)) 
-                } //foreach(ResultList  ResultResponses_loopVariable in MainInfo.ResultResponseList) 
+                } //foreach(ResultList ResultResponses in MainInfo.ResultResponseList) 
             } //else if (_Tr.SelectedNode.Name == "QST-IDRef" && MainInfo.SalaryRequest.Job.Addressees.TaxAtSource != null) 
         }
 
@@ -2827,9 +2818,8 @@ namespace WinLohnBrowser
             {
                 InfoFound = false;
 
-                foreach (ResultList ResultResponses_loopVariable in MainInfo.ResultResponseList)
+                foreach (ResultList ResultResponses in MainInfo.ResultResponseList)
                 {
-                    ResultList ResultResponses = ResultResponses_loopVariable;
 
                     if (ResultResponses.ContractResultResponse.SalaryResult.Item.GetType() == typeof(BVGLPPSalaryResultType)
                         || ResultResponses.ContractResultResponse.SalaryResult.Item.GetType() == typeof(BVGLPPReducedSalaryResultType))

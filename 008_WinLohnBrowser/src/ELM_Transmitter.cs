@@ -628,15 +628,10 @@ namespace WinLohnBrowser
 
         /// <summary>
         /// Later steps (status "2", result "3…", offline "1EIV") get their files next to the step-1
-        /// file by reusing its base name with a new suffix. The Ticks-based value computed here is
-        /// not part of the name.
+        /// file by reusing its base name with a new suffix.
         /// </summary>
         public void ChangeRequesResponseFileName(string RequestFileName, string Type)
         {
-            DateTime DT = DateTime.Now;
-            string YMD = DT.ToString("yyyyMMdd");
-            string HNZ = DT.Ticks.ToString();
-
             string FileName = Path.GetFileNameWithoutExtension(RequestFileName);
             if (FileName.Contains('_') == false) FileName += "_";
             // Everything after the last '_' in the file name is replaced by Type. For example,

@@ -47,7 +47,6 @@ namespace WinLohnBrowser
         /// </summary>
         public void KTGCategoryTotals(int row, KTGAMCSalaryType KTG, GenericCategoryTotalType tot)
         {
-            string test = DB.frm_Person.m_dt.Rows[row]["c_anrede"].ToString();
             if (DB.frm_Person.m_dt.Rows[row]["c_anrede"].ToString() == "2")
             {
                 tot.MaleTotal += KTG.KTGAMCContributorySalary;
