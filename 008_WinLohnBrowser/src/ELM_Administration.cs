@@ -1762,9 +1762,8 @@ namespace WinLohnBrowser
 
                         if (AHVLI != null && AHVLI.Items != null)
                         {
-                            foreach (object oif0 in AHVLI.Items)
+                            foreach (object oif in AHVLI.Items)
                             {
-                                object oif = oif0;
                                 strNew = "";
 
                                 if (oif.GetType() == typeof(AHVAVSTotalsConsumerType))
@@ -2544,9 +2543,8 @@ namespace WinLohnBrowser
 
                         if (InfoFound && TaxSrcTaxRs != null && TaxSrcTaxRs.Items != null && TaxSrcTaxRs.Items.Length > 0)
                         {
-                            foreach (object oif0 in TaxSrcTaxRs.Items)
+                            foreach (object oif in TaxSrcTaxRs.Items)
                             {
-                                object oif = oif0;
                                 strNew = "";
 
                                 if (oif.GetType() == typeof(TaxAtSourceTotalsConsumerType))
@@ -2660,7 +2658,7 @@ namespace WinLohnBrowser
                                         ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
                                     }
                                 } // else if (oif.GetType() == typeof(TaxAtSourcePersonsType))
-                            } //foreach (object oif0 in TaxSrcTaxRs.Items) 
+                            } //foreach (object oif in TaxSrcTaxRs.Items) 
                         } // if (InfoFound && TaxSrcTaxRs !=null && TaxSrcTaxRs.Items != null && TaxSrcTaxRs.Items.Length > 0) 
                     } //if (ResultResponses.SalaryResultResponse.SalaryResult.Item.GetType() == typeof(TaxAtSourceSalaryResultType)) 
                 } //foreach(ResultList ResultResponses in MainInfo.ResultResponseList) 
