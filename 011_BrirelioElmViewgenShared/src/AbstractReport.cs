@@ -204,7 +204,7 @@ namespace Brirelio.Elm.Viewgen.Shared
                 }
              
                 
-                // Tries to open the PDF three ways: the path as is, the path with forward slashes,
+                // Tries to open the PDF three ways: the path as is, the path with backslashes,
                 // and, for "./" paths only, a path under the assembly's code base directory.
                 if (reportInfo.Viewer)
                 {

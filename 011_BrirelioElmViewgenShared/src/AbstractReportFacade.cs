@@ -75,7 +75,7 @@ namespace Brirelio.Elm.Viewgen.Shared
         {
             var reportInfo = new ReportInfo();
 
-            // Converts forward slashes to backslashes, but GetOutputFilename then joins the
+            // Converts backslashes to forward slashes, and GetOutputFilename then joins the
             // directory and file name with "/".
             options.OutputDirectory = Utils.SlashToBackslash(options.OutputDirectory);
             // The cast needs a ReportOptions argument; a plain Options throws an

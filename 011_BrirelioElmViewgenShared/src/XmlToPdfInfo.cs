@@ -4,7 +4,7 @@ using System.Xml;
 namespace Brirelio.Elm.Viewgen.Shared
 {
 	/// <summary>
-	/// Saves the information that should be put into XmlToPdfStream [Class= Utils].
+	/// Saves the information that should be put into Utils.XmlToPdf.
 	/// </summary>
 public class XmlToPdfInfo
     {

@@ -29,7 +29,7 @@ namespace UPNotify
         private string m_TaskDescription = string.Empty;
         private int m_TaskStep;
 
-        //SetResponce method
+        //SetResponse method
         private DateTime m_ResponseDate = DateTime.MinValue;
         private DateTime m_ResponseEndDate = DateTime.MinValue;
         private int m_ResponseRecordCount;
@@ -37,7 +37,7 @@ namespace UPNotify
         private int m_ResponseBadRecord;
         private string m_ResponseMessage = string.Empty;
 
-        //SetResponceLog method
+        //SetResponseLog method
         private string m_ResponseLogFile = string.Empty;
         private int m_ResponseLogErrors;
         private int m_ResponseLogWarnings;

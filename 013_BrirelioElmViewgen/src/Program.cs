@@ -288,7 +288,7 @@ namespace Brirelio.Elm.Viewgen
 
                 try
                 {
-                    // The path is normalized to backslashes before checking that the file exists.
+                    // The path is normalized to forward slashes before checking that the file exists.
                     options.Xml = Utils.SlashToBackslash(options.Xml);
 
                     if (!File.Exists(options.Xml))
