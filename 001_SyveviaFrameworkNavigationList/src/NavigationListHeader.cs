@@ -56,7 +56,6 @@ namespace Syvevia.Framework.NavigationList
             foreach (NavigationListColumn col in this.NavigationList.Columns)
             {
                 var xl = X + this.NavigationList.ItemPadding.Left;
-                var mes = e.Graphics.MeasureString(col.Header, this.Font);
                 var sf = new StringFormat();
                 try
                 {

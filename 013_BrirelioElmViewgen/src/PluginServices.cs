@@ -73,8 +73,8 @@ namespace Brirelio.Elm.Viewgen {
 		                continue;
 
 		            // The interface is matched by name with ignoreCase true, not by type identity.
-		            Type interfaces = objSuspectType.GetInterface(strInterface, true);
-		            if (interfaces == null) continue;
+		            Type pluginInterface = objSuspectType.GetInterface(strInterface, true);
+		            if (pluginInterface == null) continue;
 
 		            // The instance is created only to read its name and supported version.
 		            // Invoking plugins uses a fresh instance from CreateInstance.

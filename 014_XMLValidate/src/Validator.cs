@@ -67,9 +67,8 @@ namespace XMLValidate
 
         void settings_ValidationEventHandler(object sender, ValidationEventArgs e)
         {
-            Type t = sender.GetType();
             // Only reader events are recorded; events from other senders are dropped.
-            if (t.IsSubclassOf(typeof(XmlReader)))
+            if (sender.GetType().IsSubclassOf(typeof(XmlReader)))
             {
                 XmlReader xmlReader = (XmlReader)sender;
                 XmlElement xmlElement = xmlDoc.CreateElement(e.Severity.ToString());
