@@ -2119,9 +2119,8 @@ namespace WinLohnBrowser
                                 strNew += "Number Of Male Persons: " + tnQuittChild.NumberOfMalePersons + "\n\n";
 
                                 UVGLAABranchTotalType[] tnBranchTotal = tnQuittChild.UVGLAABranchTotals;
-                                foreach (UVGLAABranchTotalType uvglBranchTot_loopVariable in tnBranchTotal)
+                                foreach (UVGLAABranchTotalType uvglBranchTot in tnBranchTotal)
                                 {
-                                    UVGLAABranchTotalType uvglBranchTot = uvglBranchTot_loopVariable;
                                     strNew += "Branch Identifier: " + uvglBranchTot.BranchIdentifier + "\n";
                                     UVGLAAGenericTotalType uvglBranchTotGendPers = uvglBranchTot.FemaleTotals;
                                     strNew += "Female BUAPTotal: " + uvglBranchTotGendPers.BUAPTotal.ToString("C") + "\n";
@@ -2210,13 +2209,12 @@ namespace WinLohnBrowser
                                 }
 
                                 UVGZLAACTotalsConsumerType tnQuittChild = (UVGZLAACTotalsConsumerType)oif;
-                                GenericCategoryTotalType[] tnBranchTotal = tnQuittChild.UVGZLAACCategoryTotals;
-                                foreach (GenericCategoryTotalType uvglBranchTot_loopVariable in tnBranchTotal)
+                                GenericCategoryTotalType[] tnCategoryTotal = tnQuittChild.UVGZLAACCategoryTotals;
+                                foreach (GenericCategoryTotalType categoryTotal in tnCategoryTotal)
                                 {
-                                    GenericCategoryTotalType uvglBranchTot = uvglBranchTot_loopVariable;
-                                    strNew += "Category Code: " + uvglBranchTot.CategoryCode + "\n";
-                                    strNew += "Female Total: " + uvglBranchTot.FemaleTotal.ToString("C") + "\n";
-                                    strNew += "Male Total: " + uvglBranchTot.MaleTotal.ToString("C") + "\n\n";
+                                    strNew += "Category Code: " + categoryTotal.CategoryCode + "\n";
+                                    strNew += "Female Total: " + categoryTotal.FemaleTotal.ToString("C") + "\n";
+                                    strNew += "Male Total: " + categoryTotal.MaleTotal.ToString("C") + "\n\n";
                                 }
 
                                 strNew += "UVGZLAAC Master Total: " + tnQuittChild.UVGZLAACMasterTotal.ToString("C") + "\n";
@@ -2295,9 +2293,8 @@ namespace WinLohnBrowser
                                 // The FAK receipt is an array with one entry per canton. All
                                 // cantons are added to one text in the same row.
                                 tnQuittChild = FAKC.FAKCAFQuittanceWithoutCompletion;
-                                foreach (TotalFAKCAFPerCantonType FAKCQitt_loopVariable in tnQuittChild)
+                                foreach (TotalFAKCAFPerCantonType FAKCQitt in tnQuittChild)
                                 {
-                                    TotalFAKCAFPerCantonType FAKCQitt = FAKCQitt_loopVariable;
 
                                     if (FAKC.Institution != null)
                                     {
@@ -2392,18 +2389,17 @@ namespace WinLohnBrowser
                                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.InstIDRef].Value = KTGA.Institution.InsuranceID;
                                 }
 
-                                GenericCategoryTotalType[] tnBranchTotal = tnQuittChild.KTGAMCCategoryTotals;
+                                GenericCategoryTotalType[] tnCategoryTotal = tnQuittChild.KTGAMCCategoryTotals;
                                 // Each KTG category gets its own row. The master total is then
                                 // added to the last category's text.
-                                foreach (GenericCategoryTotalType uvglBranchTot_loopVariable in tnBranchTotal)
+                                foreach (GenericCategoryTotalType categoryTotal in tnCategoryTotal)
                                 {
-                                    GenericCategoryTotalType uvglBranchTot = uvglBranchTot_loopVariable;
                                     strNew = "";
                                     AddRowAndStdInfos(ShowGrid);
 
-                                    strNew += "Category Code: " + uvglBranchTot.CategoryCode + "\n";
-                                    strNew += "Female Total: " + uvglBranchTot.FemaleTotal.ToString("C") + "\n";
-                                    strNew += "Male Total: " + uvglBranchTot.MaleTotal.ToString("C") + "\n\n";
+                                    strNew += "Category Code: " + categoryTotal.CategoryCode + "\n";
+                                    strNew += "Female Total: " + categoryTotal.FemaleTotal.ToString("C") + "\n";
+                                    strNew += "Male Total: " + categoryTotal.MaleTotal.ToString("C") + "\n\n";
 
                                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.Meldung].Value = strNew;
                                 }
@@ -2566,9 +2562,9 @@ namespace WinLohnBrowser
 
                                     if (tnTaxAtSourceTotalsYear.CorrectionMonth != null)
                                     {
-                                        TaxAtSourceTotalsCorrectionMonthType[] tnTaxAtSourceTotalsYear_loopVariable = tnTaxAtSourceTotalsYear.CorrectionMonth;
+                                        TaxAtSourceTotalsCorrectionMonthType[] CorrectionMonths = tnTaxAtSourceTotalsYear.CorrectionMonth;
                                         
-                                        foreach (TaxAtSourceTotalsCorrectionMonthType taxAtSourCorrMonth in tnTaxAtSourceTotalsYear_loopVariable)
+                                        foreach (TaxAtSourceTotalsCorrectionMonthType taxAtSourCorrMonth in CorrectionMonths)
                                         {
                                             strNew += "Correction Month: " + Convert.ToDateTime(taxAtSourCorrMonth.Month).ToString("MMM yyyy") + "\n";
 
@@ -2621,10 +2617,10 @@ namespace WinLohnBrowser
                                         strNew += GetNotificationTypeMessage(tnTaxAtSourcePersons.Person[k].Info);
                                         strNew += GetNotificationTypeMessage(tnTaxAtSourcePersons.Person[k].Warning);
 
-                                        TaxAtSourceSalaryConsumerType[] tnTaxAtSourcePersons_loopVariable = tnTaxAtSourcePersons.Person[k].TaxAtSourceSalaries;
-                                        for (int l = 0; tnTaxAtSourcePersons_loopVariable != null && l < tnTaxAtSourcePersons_loopVariable.Length; l++)
+                                        TaxAtSourceSalaryConsumerType[] TaxAtSourceSalaries = tnTaxAtSourcePersons.Person[k].TaxAtSourceSalaries;
+                                        for (int l = 0; TaxAtSourceSalaries != null && l < TaxAtSourceSalaries.Length; l++)
                                         {
-                                            CorrectionResultType[] taxAtSrcCorr = tnTaxAtSourcePersons_loopVariable[l].Correction;
+                                            CorrectionResultType[] taxAtSrcCorr = TaxAtSourceSalaries[l].Correction;
 
                                             for (int m = 0; taxAtSrcCorr != null && m < taxAtSrcCorr.Length; m++)
                                             {
