@@ -2960,9 +2960,9 @@ namespace WinLohnBrowser
 
         /// <summary>
         /// Hides every column except column 0 (the status icon). Then it shows the columns for the
-        /// tree level (Type) and for the institution group (SubType).
+        /// tree level (Level) and for the institution group (GroupName).
         /// </summary>
-        private void ShowColumns(DataGridView ShowGrid, int Type, string SubType)
+        private void ShowColumns(DataGridView ShowGrid, int Level, string GroupName)
         {
             for (int i = 1; i < ShowGrid.Columns.Count; i++)
             {
@@ -2971,7 +2971,7 @@ namespace WinLohnBrowser
 
             ShowGrid.Columns[(int)eCol.Meldung].Visible = true;
 
-            if (Type == 0)
+            if (Level == 0)
             {
                 ShowGrid.Columns[(int)eCol.InstIDRef].Visible = true;
                 ShowGrid.Columns[(int)eCol.Freigeben].Visible = true;
@@ -2983,14 +2983,14 @@ namespace WinLohnBrowser
                 ShowGrid.Columns[(int)eCol.Resultat].Visible = true;
 
             }
-            else if (Type == 1)
+            else if (Level == 1)
             {
                 ShowGrid.Columns[(int)eCol.InstIDRef].Visible = true;
             }
-            else if (Type == 2)
+            else if (Level == 2)
             {
                 
-                if (SubType == "AHV-IDRef" || SubType == "Lohnausweis-IDRef")
+                if (GroupName == "AHV-IDRef" || GroupName == "Lohnausweis-IDRef")
                 {
                     ShowGrid.Columns[(int)eCol.Pdf].Visible = true;
                     ShowGrid.Columns[(int)eCol.PersonalNr].Visible = true;
@@ -2998,20 +2998,20 @@ namespace WinLohnBrowser
                     ShowGrid.Columns[(int)eCol.Vorname].Visible = true;
                     
                 }
-                else if (SubType == "BVG-IDRef")
+                else if (GroupName == "BVG-IDRef")
                 {
                     ShowGrid.Columns[(int)eCol.PersonalNr].Visible = true;
                     ShowGrid.Columns[(int)eCol.Name].Visible = true;
                     ShowGrid.Columns[(int)eCol.Vorname].Visible = true;
                     
                 }
-                else if (SubType == "UVG-IDRef" || SubType == "UVGZ-IDRef" || SubType == "FAK-IDRef" || SubType == "KTG-IDRef")
+                else if (GroupName == "UVG-IDRef" || GroupName == "UVGZ-IDRef" || GroupName == "FAK-IDRef" || GroupName == "KTG-IDRef")
                 {
                     ShowGrid.Columns[(int)eCol.InstIDRef].Visible = true;
                     ShowGrid.Columns[(int)eCol.Name].Visible = true;
                     
                 }
-                else if (SubType == "QST-IDRef")
+                else if (GroupName == "QST-IDRef")
                 {
                     ShowGrid.Columns[(int)eCol.InstIDRef].Visible = true;
                     ShowGrid.Columns[(int)eCol.PersonalNr].Visible = true;
