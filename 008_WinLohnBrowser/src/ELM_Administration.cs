@@ -2547,8 +2547,6 @@ namespace WinLohnBrowser
                                 {
                                     TaxAtSourceTotalsConsumerType tnTaxAtSourceTotalsYear = (TaxAtSourceTotalsConsumerType)oif;
                                     
-                                    TaxAtSourceCustomerIdentificationConsumerType tnTaxAtSourcCustomerIdent = TaxSrcTaxRs.Institution;
-                                    AddresseeContextType tnTaxAtSourcAddrContext = TaxSrcTaxRs.AddresseeContext;
 
                                     AddRowAndStdInfos(ShowGrid);
                                     ShowGrid.Rows[ShowGrid.Rows.Count - 1].Cells[(int)eCol.InstIDRef].Value = TaxSrcTaxRs.Institution.CantonID.ToString();
@@ -2675,16 +2673,13 @@ namespace WinLohnBrowser
             }
 
             DeclarationCategoryType DeclarCategory;
-            DeclarationCategoryDetailEntryType DeclarEntry;
             DeclarationCategoryDetailMutationType[] DeclarMutation;
-            DeclarationCategoryDetailWithdrawalType DeclarWithdrawn;
 
             if (TaxAtSourceOldNewResult.DeclarationCategory != null)
             {
                 DeclarCategory = TaxAtSourceOldNewResult.DeclarationCategory;
                 if (DeclarCategory != null && DeclarCategory.Entry != null)
                 {
-                    DeclarEntry = DeclarCategory.Entry;
                     strNew += "Gründe für Eintritt / Von: " + DeclarCategory.Entry.ValidAsOf.ToShortDateString() + "\n";
                     if (DeclarCategory.Entry.Reason == DeclarationCategoryReasonEntryType.EmployeeCompany)
                         strNew += "- Firmen Eintritt";
@@ -2724,7 +2719,6 @@ namespace WinLohnBrowser
 
                 if (DeclarCategory != null && DeclarCategory.Withdrawal != null)
                 { 
-                    DeclarWithdrawn = DeclarCategory.Withdrawal;
                     strNew += "Gründe für Eintritt / Von: " + DeclarCategory.Withdrawal.ValidAsOf.ToShortDateString() + "\n";
                     if (DeclarCategory.Withdrawal.Reason == DeclarationCategoryReasonWithdrawalType.EmployeeCompany)
                         strNew += "- Withdrawal Company";

@@ -1442,11 +1442,10 @@ namespace WinLohnBrowser
             System.Net.Security.ProtectionLevel OldProtectionLevel = _EncryptSignLevel;
             bool OldOnline = _IsOnlineBetrieb;
 
-            DeclareSalaryResponse ResponseTest = null;
             DeclareSalaryRequest Res = SalaryRequest;
             _EncryptSignLevel = System.Net.Security.ProtectionLevel.Sign;
             _IsOnlineBetrieb = false;
-            ResponseTest = this.DeclareSalaryRequest(null, ref Res);
+            this.DeclareSalaryRequest(null, ref Res);
 
             CreatePdfSalaries salaryPDFCreator = new CreatePdfSalaries();
             salaryPDFCreator.MakeSalariesPdf(SalaryRequest, XmlFile);
@@ -1544,7 +1543,7 @@ namespace WinLohnBrowser
                     // Auto sleep.
                     System.Threading.Thread.Sleep(1000);
                     ChangeRequesResponseFileName(GetRequestFileName(), "2");
-                    GetStatusFromDeclareSalaryResponse ResponseLohnmeldungQuitung = this.UCase2_LohnmeldungQuitungAbholen(Request, Response.JobKey);
+                    this.UCase2_LohnmeldungQuitungAbholen(Request, Response.JobKey);
                 }
             }
             else
