@@ -1417,13 +1417,14 @@ namespace WinLohnBrowser
             try
             {
                 StreamWriter writer = File.CreateText(xmlFile);
-                // The whole document is written as a single line. The success message still
-                // appears if the folder does not exist.
+                // The whole document is written as a single line.
                 writer.WriteLine(ResultDoc.OuterXml);
                 writer.Close();
             }
-            catch (System.IO.DirectoryNotFoundException)
+            catch (System.IO.DirectoryNotFoundException DNFE)
             {
+                MessageBox.Show(DNFE.Message, "Save error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             
             MessageBox.Show("Datei gespeichert: " + xmlFile, "ELM", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -1501,11 +1502,13 @@ namespace WinLohnBrowser
 
                     if (dialogResult == DialogResult.OK && !String.IsNullOrEmpty(saveFileDlg.FileName))
                     {
-                        // File.Move throws if the chosen target already exists.
-                        File.Move(XmlFile2, saveFileDlg.FileName);
+                        // The dialog has asked before an existing target is replaced.
+                        File.Copy(XmlFile2, saveFileDlg.FileName, true);
+                        File.Delete(XmlFile2);
                         MessageBox.Show("Offline-Betrieb. ELM-Daten gespeichert: " + saveFileDlg.FileName, "ELM", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                 }
+                DLG.SetIntervalPause(false);
                 return null;
             }
 
@@ -1549,6 +1552,7 @@ namespace WinLohnBrowser
             else
             {
                 DeleteRequestResponseFiles(true, true, false);
+                DLG.SetIntervalPause(false);
                 return Response;
             }
 
@@ -2179,9 +2183,8 @@ namespace WinLohnBrowser
                 }
             }
 
-            // This block runs for any NodeName whenever tax-at-source entries exist. It is matched
-            // by canton ID instead of institution ID.
-            if (State.JobState != null && State.JobState.TaxAtSource != null)
+            // Tax-at-source institutions are matched by canton ID instead of institution ID.
+            if (NodeName == "QST-IDRef" && State.JobState != null && State.JobState.TaxAtSource != null)
             {
                 for (i = 0; i < Request.SalaryDeclaration.Company.Institutions.TaxAtSource.Length; i++)
                 {
@@ -2266,9 +2269,11 @@ namespace WinLohnBrowser
 
                     if (dialogResult == DialogResult.OK && !String.IsNullOrEmpty(saveFileDlg.FileName))
                     {
-                        File.Move(XmlFile2, saveFileDlg.FileName);
+                        File.Copy(XmlFile2, saveFileDlg.FileName, true);
+                        File.Delete(XmlFile2);
                     }
                 }
+                DLG.SetIntervalPause(false);
                 return null;
             }
 
@@ -2307,6 +2312,7 @@ namespace WinLohnBrowser
             else
             {
                 DeleteRequestResponseFiles(true, true, false);
+                DLG.SetIntervalPause(false);
                 return Response;
             }
 

@@ -23,17 +23,8 @@ namespace Brirelio.Elm.Viewgen.Shared
 	/// Utilities 
 	/// </summary>
 	public class Utils {
-		/// <summary>
-		/// Static fields hand the resolver and included list to VgUriResolver, so concurrent
-		/// XmlToPdf calls overwrite each other's values.
-		/// </summary>
-		private static XmlResourceResolver resolver;
-		private static SortedList includedDocsList;
 		public static void XmlToPdf(XmlToPdfInfo xmlToPdfInfo, OutputStream outputStream)
 		{
-	        resolver = xmlToPdfInfo.Resolver;
-	        includedDocsList = xmlToPdfInfo.IncludedDocsList;
-
 		    FopFactory fopFactory = FopFactory.newInstance();
 	        FOUserAgent foUserAgent = fopFactory.newFOUserAgent();
 		    
@@ -72,7 +63,7 @@ namespace Brirelio.Elm.Viewgen.Shared
 		        Fop fop = fopFactory.newFop("application/pdf", foUserAgent, outputStream);
 
 		        javax.xml.transform.TransformerFactory transFact = TransformerFactory.newInstance();
-				transFact.setURIResolver(new VgUriResolver());
+				transFact.setURIResolver(new VgUriResolver(xmlToPdfInfo.Resolver, xmlToPdfInfo.IncludedDocsList));
 
 				java.io.File xslFile = new java.io.File(xmlToPdfInfo.XslPath);
 				StreamSource xslSource = new StreamSource(xslFile.getAbsoluteFile());
@@ -320,15 +311,27 @@ namespace Brirelio.Elm.Viewgen.Shared
             return System.Console.Error;
         }
         
+        /// <summary>
+        /// Each transform gets its own resolver with the resolver and included list of its call.
+        /// </summary>
         public class VgUriResolver:URIResolver {
+            private XmlResourceResolver resolver;
+            private SortedList includedDocsList;
+
+            public VgUriResolver(XmlResourceResolver resolver, SortedList includedDocsList)
+            {
+                this.resolver = resolver;
+                this.includedDocsList = includedDocsList;
+            }
+
             public Source resolve(String href, String baseUri)
             {
-                if (Utils.includedDocsList != null)
+                if (includedDocsList != null)
                 {
-                    IList keyList = Utils.includedDocsList.GetKeyList();
+                    IList keyList = includedDocsList.GetKeyList();
                     foreach (object key in keyList)
                     {
-                        string fileName = (string)Utils.includedDocsList[key];
+                        string fileName = (string)includedDocsList[key];
                         string startName = (string)key;
                         try
                         {
@@ -336,12 +339,12 @@ namespace Brirelio.Elm.Viewgen.Shared
                             // resource of that file name.
                             if (fileName.Equals(href))
                             {
-                                byte[] source = Utils.ReadToEnd(Utils.resolver.GetManifestResourceStream(fileName));
+                                byte[] source = Utils.ReadToEnd(resolver.GetManifestResourceStream(fileName));
                                 return new StreamSource(new ByteArrayInputStream(source));
                             }
                             if (startName.Equals(href))
                             {
-                                byte[] source = Utils.ReadToEnd(Utils.resolver.GetManifestResourceStream(fileName));
+                                byte[] source = Utils.ReadToEnd(resolver.GetManifestResourceStream(fileName));
                                 return new StreamSource(new ByteArrayInputStream(source));
                             }
                         }
@@ -371,8 +374,8 @@ namespace Brirelio.Elm.Viewgen.Shared
                         }
                     }
                 }
-                // Unresolved hrefs become a source whose content is the href text itself.
-                return new StreamSource(new java.io.StringReader(href));
+                // Unresolved hrefs are left to the transformer, which loads them relative to the base.
+                return null;
             }
         }
     }

@@ -39,6 +39,16 @@ namespace Enterprise.Tests
             string text = FopPdf.Text(Path.Combine(dir, "staff.pdf"));
             Assert.Contains("Staff of Muster Bau AG", text);
             Assert.Contains("Luca Rossi: 61500.50", text);
+
+            // An import that is not in the list is loaded from beside the stylesheet.
+            File.Copy(Path.Combine("data", "xml2pdf", "names.xsl"), Path.Combine(dir, "names.xsl"));
+            info.XslPath = Path.Combine(dir, "staff.xsl");
+            File.WriteAllText(info.XslPath, File.ReadAllText(Path.Combine("data", "xml2pdf", "staff.xsl")).Replace("data/xml2pdf/names.xsl", "names.xsl"));
+            info.IncludedDocsList = null;
+            pdf = new java.io.ByteArrayOutputStream();
+            Utils.XmlToPdf(info, pdf);
+            File.WriteAllBytes(Path.Combine(dir, "staff.pdf"), pdf.toByteArray());
+            Assert.Contains("Luca Rossi: 61500.50", FopPdf.Text(Path.Combine(dir, "staff.pdf")));
         }
 
         [Fact]

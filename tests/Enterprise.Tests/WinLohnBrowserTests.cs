@@ -55,6 +55,8 @@ namespace Enterprise.Tests
         // closes each one as the user would (OK, or Cancel for a file dialog).
         internal static readonly System.Collections.Generic.List<string> Shown = new System.Collections.Generic.List<string>();
         static Timer closer;
+        // When set, a file dialog is saved under this name and every question after it answered OK.
+        internal static string SaveAs;
 
         // The main dialog on the tenant, with the year set to that of the fixture's postings;
         // config lines go to the tenant's ELM_Transmitter.Config first.
@@ -72,7 +74,13 @@ namespace Enterprise.Tests
                         if (f.Modal)
                         {
                             Shown.Add(f.Text);
-                            f.Close();
+                            if (SaveAs != null && f.AcceptButton != null)
+                            {
+                                ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.Text.EndsWith(".xml"));
+                                if (name != null) name.Text = SaveAs;
+                                f.BeginInvoke((Action)((Button)f.AcceptButton).PerformClick);
+                            }
+                            else f.Close();
                         }
                 };
                 closer.Start();
@@ -185,6 +193,11 @@ namespace Enterprise.Tests
                 foreach (string copy in copies) File.Delete(copy);
                 Field<Verwalten>(dlg, "VW").init();
                 Assert.Single(tree.Nodes);
+
+                // Into a folder that does not exist nothing is written, and the user is told so.
+                Shown.Clear();
+                Field<DBclass>(dlg, "DB").Transm.SaveSalaryDeclaration(Path.Combine(Program.m_MandantDir, "gone", "x.xml"), Field<DBclass>(dlg, "DB")._SalaryRequest);
+                Assert.Equal(new[] { "Save error" }, Shown);
             }
         }
 
@@ -266,6 +279,11 @@ namespace Enterprise.Tests
         {
             using (var dlg = Open())
             {
+                // Tax at source of ZH and the family allowance fund of ZH go with it.
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_FAK").Checked = true;
+                WinLohnBrowserTests.Field<CheckBox>(dlg, "checkBox_QST").Checked = true;
+                WinLohnBrowserTests.Field<CheckedListBox>(dlg, "checkedListBox_Kanton").SetItemChecked(0, true);
+                WinLohnBrowserTests.Click(dlg, "button_Erstellen_Click");
                 WinLohnBrowserTests.Click(dlg, "button_Senden_Click");
                 string response = Path.Combine(Program.m_MandantDir, "Response");
                 string name = Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request")).Single());
@@ -279,10 +297,14 @@ namespace Enterprise.Tests
                 Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_2") + ".xml")));
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[6].Value) == "#AHV-AVS");
 
-                // The Resultat abrufen button fetches the result of the selected institution.
+                // The Resultat abrufen button fetches the result of the selected institution, and only that one.
                 tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
                 WinLohnBrowserTests.Click(vw, "button_Abrufen_Click");
                 Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_3#AHV-AVS") + ".xml")));
+                tree.SelectedNode = tree.Nodes[0].Nodes["FAK"].Nodes.Cast<TreeNode>().Single(n => n.Text == "#FAK-ZH");
+                WinLohnBrowserTests.Click(vw, "button_Abrufen_Click");
+                Assert.True(File.Exists(Path.Combine(response, name.Replace("_1", "_3#FAK-ZH") + ".xml")));
+                Assert.False(File.Exists(Path.Combine(response, name.Replace("_1", "_3#ZH") + ".xml")));
                 tree.SelectedNode = tree.Nodes[0];
                 tree.SelectedNode = tree.Nodes[0].Nodes["AHV"].Nodes[0];
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells[7].Value).Contains("168,000.00"));
@@ -328,6 +350,15 @@ namespace Enterprise.Tests
                 string eiv = File.ReadAllText(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*_1EIV.xml").Single());
                 Assert.Contains("EncryptedData", eiv);
                 Assert.DoesNotContain("Beispiel AG", eiv);
+
+                // Saved over an existing file, once the user agrees to replace it, the encrypted file moves there.
+                string target = Path.Combine(Program.m_MandantDir, "sent.xml");
+                File.WriteAllText(target, "old");
+                WinLohnBrowserTests.SaveAs = target;
+                try { WinLohnBrowserTests.Click(dlg, "button_Senden_Click"); }
+                finally { WinLohnBrowserTests.SaveAs = null; }
+                Assert.Contains("EncryptedData", File.ReadAllText(target));
+                Assert.Single(Directory.GetFiles(Path.Combine(Program.m_MandantDir, "Request"), "*_1EIV.xml"));
             }
         }
 
