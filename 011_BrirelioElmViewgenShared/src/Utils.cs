@@ -238,10 +238,10 @@ namespace Brirelio.Elm.Viewgen.Shared
 		public static bool IsPathRelativ(string path)
 		{
 			bool returnValue = true;
-			// Paths shorter than four characters throw here; a drive path like "C:/x" or a UNC
-			// prefix counts as absolute.
-			string driveSeparator = path.Substring(1,3);
-			string uncPrefix = path.Substring(0,2);
+			// Paths shorter than four characters are padded with blanks; a drive path like "C:/x"
+			// or a UNC prefix counts as absolute.
+			string driveSeparator = path.PadRight(4).Substring(1,3);
+			string uncPrefix = path.PadRight(4).Substring(0,2);
 			returnValue = returnValue && !driveSeparator.Contains(":/");
 			returnValue = returnValue && !driveSeparator.Contains(":\\");
 			returnValue = returnValue && !uncPrefix.Equals("\\\\");

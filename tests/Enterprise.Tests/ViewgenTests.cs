@@ -59,6 +59,9 @@ namespace Enterprise.Tests
             }
             Viewgen("-p", "ahvreport", "-x", Sample("sample20051002"), "-l", "FR", "-w", "-f", "fr.pdf", "-o", dir);
             Assert.Contains("Attestation des salaires AVS", FopPdf.Text(Path.Combine(dir, "fr.pdf")));
+            // A file name of fewer than four characters.
+            Viewgen("-p", "AhvReport", "-x", Sample("sample20051002"), "-f", "de", "-o", dir);
+            Assert.Contains("AHV-Lohnbescheinigung", FopPdf.Text(Path.Combine(dir, "de")));
         }
 
         [Fact]
